@@ -1,0 +1,84 @@
+// Engine stand-in (not the real engine): rigidbodies moved by gravity and velocity, and trigger
+// messages (OnTriggerEnter/Stay/Exit) between overlapping colliders, as the scripts rely on them.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public class Rigidbody : Component
+    {
+        public Vector3 velocity;
+        public bool isKinematic;
+        public bool useGravity = true;
+        public float mass = 1f;
+        public void AddForce(Vector3 force) { if (!isKinematic) velocity = velocity + force / mass * Time.fixedDeltaTimeForForce; }
+    }
+
+    /// <summary>A box around the transform's position: size and center in the object's own units.</summary>
+    public class Collider : Component
+    {
+        public bool isTrigger;
+        public bool enabled = true;
+        public Vector3 size = Vector3.one;
+        public Vector3 center;
+
+        internal Vector3 Min { get { Vector3 c = transform.position + center, h = Vector3.Scale(size, Abs(transform.localScale)) / 2; return c - h; } }
+        internal Vector3 Max { get { Vector3 c = transform.position + center, h = Vector3.Scale(size, Abs(transform.localScale)) / 2; return c + h; } }
+        static Vector3 Abs(Vector3 v) { return new Vector3(Math.Abs(v.x), Math.Abs(v.y), Math.Abs(v.z)); }
+    }
+
+    public class BoxCollider : Collider { }
+
+    public static class Physics
+    {
+        public static Vector3 gravity = new Vector3(0, -9.81f, 0);
+        static readonly HashSet<Tuple<Collider, Collider>> ignored = new HashSet<Tuple<Collider, Collider>>();
+        static HashSet<Tuple<Collider, Collider>> touching = new HashSet<Tuple<Collider, Collider>>();
+
+        internal static void Reset() { ignored.Clear(); touching.Clear(); }
+
+        public static void IgnoreCollision(Collider a, Collider b)
+        {
+            if (a == null || b == null) return;
+            ignored.Add(Tuple.Create(a, b));
+            ignored.Add(Tuple.Create(b, a));
+        }
+
+        internal static void Step(float dt)
+        {
+            Time.fixedDeltaTimeForForce = dt;
+            foreach (Rigidbody rb in EngineHost.FindObjectsOfType(typeof(Rigidbody)))
+            {
+                if (rb.isKinematic) continue;
+                if (rb.useGravity) rb.velocity = rb.velocity + gravity * dt;
+                rb.transform.position = rb.transform.position + rb.velocity * dt;
+            }
+            Collider[] all = EngineHost.FindObjectsOfType(typeof(Collider)).Cast<Collider>().Where(c => c.enabled).ToArray();
+            var now = new HashSet<Tuple<Collider, Collider>>();
+            for (int i = 0; i < all.Length; i++)
+                for (int j = i + 1; j < all.Length; j++)
+                {
+                    Collider a = all[i], b = all[j];
+                    if (!(a.isTrigger || b.isTrigger) || ignored.Contains(Tuple.Create(a, b))) continue;
+                    if (a.gameObject == b.gameObject) continue;
+                    // Triggers only fire where one side has a rigidbody, as in the engine.
+                    if (a.GetComponent<Rigidbody>() == null && b.GetComponent<Rigidbody>() == null) continue;
+                    Vector3 amin = a.Min, amax = a.Max, bmin = b.Min, bmax = b.Max;
+                    if (amin.x <= bmax.x && amax.x >= bmin.x && amin.y <= bmax.y && amax.y >= bmin.y && amin.z <= bmax.z && amax.z >= bmin.z)
+                        now.Add(Tuple.Create(a, b));
+                }
+            foreach (var p in now) Send(p, touching.Contains(p) ? "OnTriggerStay" : "OnTriggerEnter");
+            foreach (var p in touching) if (!now.Contains(p) && p.Item1 && p.Item2) Send(p, "OnTriggerExit");
+            touching = now;
+        }
+
+        static void Send(Tuple<Collider, Collider> p, string message)
+        {
+            foreach (MonoBehaviour mb in p.Item1.gameObject.components.OfType<MonoBehaviour>().ToArray())
+                if (mb.isActiveAndEnabled && !p.Item2.destroyed) EngineHost.SendMessage(mb, message, p.Item2);
+            foreach (MonoBehaviour mb in p.Item2.gameObject.components.OfType<MonoBehaviour>().ToArray())
+                if (mb.isActiveAndEnabled && !p.Item1.destroyed) EngineHost.SendMessage(mb, message, p.Item1);
+        }
+    }
+}
