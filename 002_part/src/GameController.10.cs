@@ -1,11 +1,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Prime31;
 using UnityEngine;
 using UnityEngine.Advertisements;
 
-[Serializable]
 public partial class GameController : MonoBehaviour
 {
     public IEnumerator Start()
@@ -127,6 +125,35 @@ public partial class GameController : MonoBehaviour
         }
 
         fadeBackgroundMaterial(DarkBackgroundTransform, true, 0f);
+
+		{
+			if (!Advertisement.isInitialized)
+			{
+				Advertisement.Initialize("YOUR_GAME_ID");
+			}
+			// Polls every half second until ads report initialized. The banner is shown only if an
+			// ad is ready and none is already showing.
+			while(!Advertisement.isInitialized)
+			{
+				yield return new WaitForSeconds(0.5f);
+			}
+			if(!Advertisement.isShowing)
+			{
+				if(Advertisement.IsReady())
+				{
+					Advertisement.Show("bannerNC");
+				}
+			}
+		}
+		
+		// This key marks that the first-run loading message has been shown, so it appears only
+		// once per install.
+		if(!PlayerPrefs.HasKey("StandardHighScores1"))
+		{
+			yield return new WaitForSeconds(1);
+			StartCoroutine(ShowMessage("Initialization", "", "Please wait while we load all assets into memory.", 0f, 1.5f, "MessageBackground"));
+			PlayerPrefs.SetFloat("StandardHighScores1",1);
+		}
     }
 
     // called when a rewarded video has been closed

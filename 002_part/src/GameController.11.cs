@@ -2,6 +2,11 @@ public partial class GameController : UnityEngine.MonoBehaviour
 {
     internal sealed partial class bb : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
+        internal GameController mr;
+        public bb(GameController self_)
+        {
+            mr = self_;
+        }
         /// <summary>
         /// Each nested class is a coroutine written as a state machine. The first MoveNext runs the
         /// default branch. Yield(n, wait) returns a WaitForSeconds and sets the state that runs
@@ -809,23 +814,5 @@ public partial class GameController : UnityEngine.MonoBehaviour
                 return returnValue;
             }
         }
-    }
-    [System.Serializable]
-    internal sealed partial class bx : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
-    {
-        /// <summary>
-        /// The arguments are stored on the generator, and each GetEnumerator call passes them to a
-        /// new bz enumerator. Each run therefore starts from the values given here.
-        /// </summary>
-        internal TRexScript trexScript;
-        internal UnityEngine.Vector3 zoomPos;
-        internal GameController self;
-        public bx(TRexScript trexScript, UnityEngine.Vector3 zoomPos, GameController self_)
-        {
-            this.trexScript = trexScript;
-            this.zoomPos = zoomPos;
-            self = self_;
-        }
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new bz(trexScript, zoomPos, self);
     }
 }

@@ -8,10 +8,35 @@ using Boo.Lang;
 
 public partial class GameController : MonoBehaviour
 {
-	internal sealed partial class cp
+	[Serializable]
+	internal sealed partial class cp : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
+		internal GameController controller;
+
+		public cp(GameController self_)
+		{
+			this.controller = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new GameController.cp.cq(this.controller);
+		}
+
+		[Serializable]
 		internal sealed partial class cq : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
+			internal float qt;
+
+			internal Vector3 qu;
+
+			internal GameController qv;
+
+			public cq(GameController self_)
+			{
+				this.qv = self_;
+			}
+
 			public override bool MoveNext()
 			{
 				switch ( _state )

@@ -132,48 +132,16 @@ public partial class GameController : MonoBehaviour
 		iconFilename = "SaveBetsyImage.png";
 	}
 
-	public virtual IEnumerator Start ()
-	{
-		{
-			if (!Advertisement.isInitialized)
-			{
-				Advertisement.Initialize("YOUR_GAME_ID");
-			}
-			// Polls every half second until ads report initialized. The banner is shown only if an
-			// ad is ready and none is already showing.
-			while(!Advertisement.isInitialized)
-			{
-				yield return new WaitForSeconds(0.5f);
-			}
-			if(!Advertisement.isShowing)
-			{
-				if(Advertisement.IsReady())
-				{
-					Advertisement.Show("bannerNC");
-				}
-			}
-		}
-		
-		// This key marks that the first-run loading message has been shown, so it appears only
-		// once per install.
-		if(!PlayerPrefs.HasKey("StandardHighScores1"))
-		{
-			yield return new WaitForSeconds(1);
-			StartCoroutine(ShowMessage("Initialization", "", "Please wait while we load all assets into memory.", 0f, 1.5f, "MessageBackground"));
-			PlayerPrefs.SetFloat("StandardHighScores1",1);
-		}
-	}
-	
 	public virtual void Update ()
 	{
 		// While a menu button is being handled, every mode's update is skipped for the frame.
 		if(MenuButtonPressed){ return; }
 		if(CurrentGameMode == GMMainMenu){ UpdateForMainMenu (); }
 		else if(CurrentGameMode == GMSaveBetsy){ UpdateForGameSaveBetsy (); }
-		else if(CurrentGameMode == GMGameOver){ StartCoroutine(UpdateForGameOver ()); }
+		else if(CurrentGameMode == GMGameOver){ StartCoroutine(MenuLoaded ()); }
 		else if(CurrentGameMode == GMHighScores){ UpdateForHighScores (); }
 		else if(CurrentGameMode == GMGamePaused){ UpdateForGamePaused (); }
-		else if(CurrentGameMode == GMOptions){ StartCoroutine(UpdateForOptions ()); }
+		else if(CurrentGameMode == GMOptions){ StartCoroutine(checkOptionsScreen ()); }
 		else if(CurrentGameMode == GMCalibration){ UpdateForCalibration (); }
 		else if(CurrentGameMode == GMResetHighScores){ UpdateForResetHighScores (); }
 		else if(CurrentGameMode == GMHowToPlay){ UpdateForHowToPlay (); }

@@ -7,8 +7,6 @@ using UnityEngine.UI;
 
 public partial class GameController : MonoBehaviour {
 
-	public GUIText MainMenuTimesLeftText;
-	public Text VeganMeatsText;
 	
 	
 	//*** Background Stars and Clouds
@@ -420,85 +418,6 @@ public partial class GameController : MonoBehaviour {
 	//********
 	
 	
-	//Close High Scores
-	public IEnumerator  closeHighScores (){
-		
-		// This also runs the full game-over-to-menu sequence in parallel, which resets the camera,
-		// sky colour and player while this routine handles the score screen.
-		StartCoroutine(closeGameOverAndDisplayMainMenu());
-		
-		fadeBackgroundMaterial(DarkBackgroundTransform, false, 0);
-		
-		fadeBackground(DarkBackgroundTexture, false, "GUITexture");
-		yield return new WaitForSeconds(0.8f);
-		fadeBackground(DarkBackgroundTexture, true, "GUITexture");
-		
-		
-		CurrentGameMode = GMMainMenu;
-		StartCoroutine(setupMainMenu(true));
-		enableFields(HighScoresDisplay, false);
-		
-		
-		// Deactivating the object as well as its fields hides the high score display completely.
-		HighScoresDisplay.gameObject.active = false;
-		
-		MenuButtonPressed = false;
-		
-		
-		fadeBackground(DarkBackgroundTexture, true, "GUITexture");
-		
-		yield return new WaitForSeconds(0.3f);
-		
-		fadeBackgroundMaterial(DarkBackgroundTransform, true, 0);
-		
-	}
-	//*********
-	
-	
-	//Close How to Play
-	public IEnumerator  closeHowToPlay (){
-		
-		StartCoroutine(closeGameOverAndDisplayMainMenu());
-		
-		// The time scale is restored first because the WaitForSeconds calls below run on scaled
-		// time and would not finish while the game is paused.
-		Time.timeScale = timeScaleSpeed;
-		
-		slideObject(HowToPlayGroup, "back");
-		
-		// How to Play can be opened from the menu or during play; HoldHowToPlayMode records which
-		// one and sets where control returns.
-		if(HoldHowToPlayMode == GMMainMenu){
-			fadeBackgroundMaterial(DarkBackgroundTransform, false, 0);
-			
-			fadeBackground(DarkBackgroundTexture, false, "GUITexture");
-			
-			yield return new WaitForSeconds(0.8f);
-			StartCoroutine(setupMainMenu(true));
-			fadeBackground(DarkBackgroundTexture, true, "GUITexture");
-			yield return new WaitForSeconds(0.8f);
-			fadeBackgroundMaterial(DarkBackgroundTransform, true, 0);
-			
-			yield return new WaitForSeconds(1);
-		}
-		
-		if(HoldHowToPlayMode == GMSaveBetsy)
-			fadeBackground(DarkBackgroundTexture, true, "GUITexture");
-		
-		
-		yield return new WaitForSeconds(1);
-
-		CurrentGameMode = HoldHowToPlayMode;
-		
-		enableFields(HowToPlayGroup, false);
-		if(HoldHowToPlayMode == GMSaveBetsy){
-			// Returning to play re-enables physics on the player and unpauses the game.
-			ThePlayer.GetComponent<Rigidbody>().isKinematic = false;
-			StartCoroutine(pauseGame(false));
-		}
-		
-	}
-	//*******
 	
 	
 	//Close Main Menu & Play Save Betsy

@@ -13,7 +13,27 @@ namespace UnityEngine
 
     public class Texture2D : Texture
     {
-        public Texture2D(int width, int height) { this.width = width; this.height = height; }
+        Color[] pixels;
+        public Texture2D(int width, int height) { this.width = width; this.height = height; pixels = new Color[width * height]; }
+
+        /// <summary>The colours of a block, row by row from its bottom left.</summary>
+        public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
+        {
+            if (x < 0 || y < 0 || x + blockWidth > width || y + blockHeight > height)
+                throw new ArgumentException("Texture2D.GetPixels: the block lies outside the texture");
+            Color[] block = new Color[blockWidth * blockHeight];
+            for (int row = 0; row < blockHeight; row++)
+                System.Array.Copy(pixels, (y + row) * width + x, block, row * blockWidth, blockWidth);
+            return block;
+        }
+
+        public void SetPixels(Color[] colors)
+        {
+            if (colors.Length != pixels.Length) throw new ArgumentException("Texture2D.SetPixels: wrong number of pixels");
+            colors.CopyTo(pixels, 0);
+        }
+
+        public void Apply() { }
     }
 
     public class Sprite : Object { }

@@ -1,0 +1,4 @@
+/// <summary>
+/// The tabs of the high-score window.
+/// </summary>
+public enum StartMenuLevel { Local, Global, Friends }
