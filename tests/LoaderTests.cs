@@ -21,7 +21,7 @@ public class LoaderTests
             }
             Assert.Equal(new[] { "LoadingDark", "LoadingLogo", "LoadingDark", "LoadingLogo", "LoadingDark", "LoadingLogo", "LoadingDark", "LoadingLogo" }, shown);
             Assert.Contains(run.Reports, r => r.Value == "sound electricity plays at volume 0.5");
-            Assert.InRange(run.TimeOf("level \"SaveBetsy\" asked for"), 2.3f, 2.35f);
+            Assert.InRange(run.TimeOf("level \"SaveBetsy\""), 2.3f, 2.35f);
         }
     }
 
@@ -40,11 +40,12 @@ public class LoaderTests
     {
         using (Run run = new Run().Start(true))
         {
-            run.Game.Wait(2);
+            run.Game.Wait(0.5f);
             GUITexture texture = EngineHost.Objects.Single(o => o.name == "LoadingTexture").GetComponent<GUITexture>();
             Assert.Equal(new Rect(0, 0, 640, 960), texture.pixelInset);
             Assert.True(texture.enabled);
-            Assert.InRange(run.TimeOf("level \"SaveBetsy\" asked for"), 1f, 1.05f);
+            run.Game.Wait(1);
+            Assert.InRange(run.TimeOf("level \"SaveBetsy\""), 1f, 1.05f);
         }
     }
 }

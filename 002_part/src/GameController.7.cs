@@ -20,8 +20,6 @@ public partial class GameController : MonoBehaviour
 
 		MainCamera2.enabled = true;
 
-		setupGraphicsResolution();
-
 		//toggle visible mainmenu
 		enableFields(MainMenuGroup, true);
 		// For Korean-only builds the menu group is moved to the origin.

@@ -128,8 +128,9 @@ namespace UnityEngine
                 return;
             }
             object result;
+            // As in the engine, a script's exception is logged and the frame goes on.
             try { result = m.Invoke(target, args); }
-            catch (TargetInvocationException e) { throw new Exception(target.GetType().Name + "." + name + ": " + e.InnerException.Message, e.InnerException); }
+            catch (TargetInvocationException e) { Debug.LogException(e.InnerException); return; }
             IEnumerator routine = result as IEnumerator;
             if (routine != null) target.StartCoroutine(routine);
         }
@@ -334,7 +335,12 @@ namespace UnityEngine
     {
         /// <summary>The log goes to standard error, apart from what the screen shows.</summary>
         public static void Log(object message) { Console.Error.WriteLine(message); }
-        public static void LogException(Exception e) { Console.Error.WriteLine(e); EngineHost.Report("error: " + e.Message); }
+        public static void LogException(Exception e)
+        {
+            Console.Error.WriteLine(e);
+            string where = e.StackTrace == null ? "" : e.StackTrace.Split('\n')[0].Trim();
+            EngineHost.Report("error: " + e.GetType().Name + ": " + e.Message + " " + where);
+        }
     }
 
     /// <summary>Saved settings, kept in the file that the environment variable PLAYERPREFS_FILE names

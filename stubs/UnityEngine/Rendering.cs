@@ -58,7 +58,7 @@ namespace UnityEngine
 
     public class Renderer : Component
     {
-        Material shared;
+        Material shared = new Material { name = "Default-Material" };
         bool instanced;
         public bool enabled = true;
 
@@ -147,8 +147,10 @@ namespace UnityEngine
     /// <summary>A line of text on the screen, placed like a GUITexture.</summary>
     public class GUIText : Behaviour
     {
+        /// <summary>The font a text shows in when none is given.</summary>
+        public static readonly Font DefaultFont = new Font { name = "Arial" };
         public string text = "";
-        public Font font;
+        public Font font = DefaultFont;
         public int fontSize;
         public Vector2 pixelOffset;
         public Material material = new Material();
