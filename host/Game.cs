@@ -87,6 +87,7 @@ public class Game
                 Input.acceleration = new Vector3(tilt, Input.acceleration.y, Input.acceleration.z);
                 break;
             case "type":
+                Wait(0.5f);
                 TouchScreenKeyboard keyboard = TouchScreenKeyboard.Current;
                 if (keyboard == null) { Print("no keyboard is open"); break; }
                 keyboard.Type(arg);
@@ -106,7 +107,8 @@ public class Game
         const int frames = 8;
         Input.Feed(TouchPhase.Began, point, Vector2.zero);
         for (int i = 1; i < frames; i++) Input.Feed(i == frames - 1 ? TouchPhase.Ended : TouchPhase.Stationary, point, Vector2.zero);
-        for (int i = 0; i < 2 * frames; i++) Frame();
+        // Then half a second passes, as between a player's taps.
+        for (int i = 0; i < frames + 30; i++) Frame();
     }
 
     static bool OnScreen(float x, float y) { return x >= 0 && x <= Screen.width && y >= 0 && y <= Screen.height; }

@@ -225,12 +225,13 @@ public static class MainScene
         Transform options = Group("OptionsGroup", 10);
         Transform calibration = Group("CalibrationGroup", 10);
         Transform languageSelect = Group("LanguageSelectGroup", 10);
-        Transform howToPlay = Group("HowToPlayGroup", 10);
-        Transform resetHighScores = Group("ResetHighScoresGroup", 10);
+        // The screens that slide in wait just off the right edge; SlideIt brings them to x = 0.
+        Transform howToPlay = Group("HowToPlayGroup", 1);
+        Transform resetHighScores = Group("ResetHighScoresGroup", 1);
         Transform gameOver = Group("GameOverGroup", 10);
         Transform cutscene = Group("CutsceneGroup", 10);
-        Transform gamePaused = Group("GamePausedGroup", 10);
-        Transform autoScoreSub = Group("AutoScoreSubGroup", 10);
+        Transform gamePaused = Group("GamePausedGroup", 1);
+        Transform autoScoreSub = Group("AutoScoreSubGroup", 1);
         gc.MainMenuGroup = mainMenu; gc.OptionsGroup = options; gc.CalibrationGroup = calibration;
         gc.LanguageSelectGroup = languageSelect; gc.HowToPlayGroup = howToPlay; gc.ResetHighScoresGroup = resetHighScores;
         gc.GameOverGroup = gameOver; gc.CutsceneGroup = cutscene; gc.GamePausedGroup = gamePaused; gc.AutoScoreSubGroup = autoScoreSub;

@@ -1,7 +1,9 @@
-// A run of the program as the start command makes it, with its own saved settings file.
+// A run of the program as the start command makes it, with its own saved settings file, driven
+// by the same commands a player types.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -9,15 +11,15 @@ using Xunit;
 
 public class Run : IDisposable
 {
-    public readonly Game Game = new Game(TextWriter.Null);
+    public Game Game = new Game(TextWriter.Null);
     public readonly List<KeyValuePair<float, string>> Reports = new List<KeyValuePair<float, string>>();
-    readonly string prefs = Path.GetTempFileName();
+    public readonly string Prefs = Path.GetTempFileName();
 
     /// <summary>A run whose saved settings file holds these lines (type, key and value by tabs).</summary>
     public Run(params string[] savedSettings)
     {
-        File.WriteAllLines(prefs, savedSettings);
-        Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
+        File.WriteAllLines(Prefs, savedSettings);
+        Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Prefs);
     }
 
     public Run Start(bool gameLoader)
@@ -27,7 +29,31 @@ public class Run : IDisposable
         return this;
     }
 
+    /// <summary>Starts the program as the README does and waits for the main menu.</summary>
+    public Run StartGame()
+    {
+        Start(false);
+        Game.Wait(4);
+        Assert.Equal("GMMainMenu", Mode);
+        return this;
+    }
+
+    /// <summary>Ends the program and starts it again on the same saved settings.</summary>
+    public Run Restart()
+    {
+        Game = new Game(TextWriter.Null);
+        Reports.Clear();
+        return StartGame();
+    }
+
+    public void Do(params string[] commands) { foreach (string c in commands) Assert.True(Game.Command(c)); }
+
+    public string Screen { get { return Game.DescribeScreen(); } }
+    public string Mode { get { return Screen.Split('\n')[0].Replace("mode: ", ""); } }
+    public T Find<T>(string name) where T : Component { return EngineHost.Objects.First(o => o.name == name).GetComponent<T>(); }
+    public string Saved(string key) { return File.ReadAllLines(Prefs).Select(l => l.Split('\t')).Where(p => p[1] == key).Select(p => p[2]).FirstOrDefault(); }
+
     public float TimeOf(string report) { return Reports.Find(r => r.Value.Contains(report)).Key; }
 
-    public void Dispose() { File.Delete(prefs); }
+    public void Dispose() { File.Delete(Prefs); }
 }

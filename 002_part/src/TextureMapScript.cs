@@ -21,7 +21,8 @@ public class TextureMapScript : MonoBehaviour {
 			int frameWidth = textureMap.width / mapColumns;
 			int frameHeight = textureMap.height / mapRows;
 			int column = frameNo % mapColumns;
-			int row = frameNo / mapColumns;
+			// The map repeats, so a frame past the last row wraps round to the top.
+			int row = (frameNo / mapColumns) % mapRows;
 			// Texture rows are counted from the bottom, the map's from the top.
 			frame = new Texture2D(frameWidth, frameHeight);
 			frame.SetPixels(textureMap.GetPixels(column * frameWidth, textureMap.height - (row + 1) * frameHeight, frameWidth, frameHeight));

@@ -64,8 +64,10 @@ namespace UnityEngine
         public bool done;
         public bool active = true;
 
+        /// <summary>Shows the keyboard; there is one on the screen, so while it is up the same one comes back.</summary>
         public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType type)
         {
+            if (Current != null) return current;
             current = new TouchScreenKeyboard { text = text };
             EngineHost.Report("keyboard open with \"" + text + "\"");
             return current;
