@@ -26,6 +26,9 @@ public class Game
     {
         EngineHost.Reset();
         Screen.SetResolution(640, 960, true);
+        // RANDOM_SEED makes a run repeat itself exactly.
+        int seed;
+        UnityEngine.Random.InitState(int.TryParse(Environment.GetEnvironmentVariable("RANDOM_SEED"), out seed) ? seed : Environment.TickCount);
         EngineHost.Scenes.Clear();
         EngineHost.Scenes[MainScene.Name] = MainScene.Build;
         // An error that repeats every frame is shown once.
@@ -174,7 +177,7 @@ public class Game
             Renderer r = go.GetComponent<Renderer>();
             ParticleEmitter e = go.GetComponent<ParticleEmitter>();
             string what = null;
-            if (e != null && e.emit) what = go.name + " (playing)";
+            if (e != null) { if (e.emit) what = go.name + " (playing)"; }
             else if (r != null && r.enabled && r.sharedMaterial != null)
             {
                 string material = r.sharedMaterial.name.Replace(" (Instance)", "");

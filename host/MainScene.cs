@@ -68,9 +68,7 @@ public static class MainScene
 
     static T Art<T>(string name, Transform parent) where T : Component
     {
-        GameObject go = Obj(name, parent);
-        go.AddComponent<Renderer>().sharedMaterial = new Material { name = name };
-        go.AddComponent<ParticleEmitter>();
+        GameObject go = Placeholders.Art(name, parent);
         return go.GetComponent<T>() ?? go.AddComponent<T>();
     }
 

@@ -22,6 +22,21 @@ public static class Placeholders
                         }
     }
 
+    /// <summary>A blank picture under its owner. Effects (smoke, flames, "...Effect") are particle
+    /// emitters that show only while they emit; the overlays and the dropped item show only when
+    /// the game turns them on.</summary>
+    public static GameObject Art(string name, Transform parent)
+    {
+        GameObject art = new GameObject(name);
+        art.transform.SetParent(parent, false);
+        Renderer renderer = art.AddComponent<Renderer>();
+        renderer.sharedMaterial = new Material { name = name };
+        string lower = name.ToLowerInvariant();
+        if (lower.Contains("effect") || lower.Contains("smok") || lower.Contains("flame")) art.AddComponent<ParticleEmitter>();
+        if (lower.Contains("overlay") || name == "droppedItem") renderer.enabled = false;
+        return art;
+    }
+
     static object Make(Type type, string name, GameObject owner)
     {
         if (type == typeof(Material)) return new Material { name = name };
@@ -33,13 +48,16 @@ public static class Placeholders
         if (type == typeof(TextAsset)) return new TextAsset { name = name };
         if (type == typeof(GUITexture) || type == typeof(GUIText) || type == typeof(Transform) || type == typeof(Renderer) || type == typeof(ParticleEmitter))
         {
-            GameObject art = new GameObject(name);
-            art.transform.SetParent(owner.transform, false);
-            if (type == typeof(GUITexture)) { art.transform.localScale = Vector3.zero; return art.AddComponent<GUITexture>(); }
-            if (type == typeof(GUIText)) return art.AddComponent<GUIText>();
-            art.AddComponent<Renderer>().sharedMaterial = new Material { name = name };
-            art.AddComponent<ParticleEmitter>();
-            return type == typeof(Transform) ? (object)art.transform : art.GetComponent(type);
+            if (type == typeof(GUITexture) || type == typeof(GUIText))
+            {
+                GameObject gui = new GameObject(name);
+                gui.transform.SetParent(owner.transform, false);
+                if (type == typeof(GUIText)) return gui.AddComponent<GUIText>();
+                gui.transform.localScale = Vector3.zero;
+                return gui.AddComponent<GUITexture>();
+            }
+            GameObject art = Art(name, owner.transform);
+            return type == typeof(Transform) ? (object)art.transform : art.GetComponent(type) ?? art.AddComponent(type);
         }
         return null;
     }
