@@ -87,9 +87,10 @@ public static class MainScene
         UnityAds ads = gcObject.AddComponent<UnityAds>();
         CompleteProject.Purchaser purchaser = gcObject.AddComponent<CompleteProject.Purchaser>();
 
-        // The free build, as it shipped: play limit and offers on, buttons polled every 5th frame.
+        // The free build: play limit and offers on. Touches are read every frame, so that a tap's
+        // first frame, which fires a cow pie, is never missed.
         gc.isFreeVersion = true;
-        gc.buttonCheckMax = 5;
+        gc.buttonCheckMax = 1;
         gc.bgColor1 = new Color(0.35f, 0.6f, 0.9f);
         gc.bgColor2 = new Color(0.1f, 0.2f, 0.5f);
         gc.bgColor3 = new Color(0.02f, 0.02f, 0.15f);

@@ -716,6 +716,10 @@ public partial class GameController : MonoBehaviour
         if (buttonCheckCtr >= buttonCheckMax)
         {
             buttonCheckCtr = 0;
+            // The pause button (bottom right) and the help button are checked before a touch can
+            // fire a shot.
+            if (hitButtonGamePaused()) { StartCoroutine(pauseGame(true)); return; }
+            if (hitButtonGameHelp()) { StartCoroutine(showHowToPlay()); return; }
             if (!(ThePlayer.position.y <= TopHeight))
             {
                 TopHeight = ThePlayer.position.y;
