@@ -211,6 +211,15 @@ public static class MainScene
         gc.TheMoonJumperImage = Art<Renderer>("TheMoonJumperImage", moonJumper.transform).transform;
         gc.SpawnSphere = Obj("SpawnSphere").transform;
 
+        // The boss stage's trigger: no layout places it, so it waits out of play, at x = 50 as the
+        // script parks it after use.
+        GameObject boss = Obj("BossLevel");
+        boss.transform.position = new Vector3(50, 500, 0);
+        boss.AddComponent<BossLevelScript>().GC = GC;
+        BoxCollider bossZone = boss.AddComponent<BoxCollider>();
+        bossZone.isTrigger = true;
+        bossZone.size = new Vector3(6, 1, 1);
+
         BuildScreens(gc);
         Templates.Build(gc, GC, player.transform, playerScript);
 

@@ -83,4 +83,206 @@ public class PlayTests
             }
         }
     }
+
+    static MonoBehaviour PutKind(Run run, string kind, float dy)
+    {
+        Type script = typeof(GameController).Assembly.GetType(kind + "Script");
+        return (MonoBehaviour)typeof(PlayTests).GetMethod("Put", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(script).Invoke(null, new object[] { run, kind, dy });
+    }
+
+    [Theory]
+    [InlineData("Grinder")]
+    [InlineData("ElectricFence")]
+    [InlineData("Grill")]
+    [InlineData("Butcher")]
+    [InlineData("TRex")]
+    [InlineData("MeatFactory")]
+    [InlineData("Tornado")]
+    public void EachHazardEndsTheGameThroughItsDeathRoutine(string kind)
+    {
+        using (Run run = Playing())
+        {
+            GameController gc = GC(run);
+            PutKind(run, kind, 0);
+            run.Game.Wait(0.5f);
+            Assert.Equal(1f, (float)typeof(GameController).GetField("SBTotalDeathsBy" + kind).GetValue(gc));
+            Assert.False(Player(run).isActive);
+            run.Game.Wait(12);
+            Assert.Equal("GMGameOver", run.Mode);
+        }
+    }
+
+    [Fact]
+    public void AProtectedHitScoresAndDropsTheProtection()
+    {
+        using (Run run = Playing())
+        {
+            PlayerScript cow = Player(run);
+            GameController gc = GC(run);
+            PutKind(run, "Haystack", -0.5f);
+            run.Game.Wait(0.3f);
+            Assert.True(cow.isProtected);
+            float score = gc.TotalScore;
+            ButcherScript butcher = (ButcherScript)PutKind(run, "Butcher", 0);
+            run.Game.Wait(1);
+            Assert.False(cow.isProtected);
+            Assert.Equal(0f, gc.SBTotalDeathsByButcher);
+            Assert.True(gc.TotalScore >= score + butcher.ScoreAmt);
+            Assert.Equal("GMSaveBetsy", run.Mode);
+        }
+    }
+
+    [Fact]
+    public void FallingOffTheBottomEndsTheGameAsRoadKill()
+    {
+        using (Run run = Playing())
+        {
+            run.Do("tilt 0.01", "wait 15");
+            Assert.Equal(1f, GC(run).SBTotalDeathsByRoadKill);
+            Assert.Contains(run.Reports, r => r.Value.StartsWith("sound MooScreechAudio"));
+            Assert.Equal("GMGameOver", run.Mode);
+        }
+    }
+
+    [Fact]
+    public void ATapFiresACowPieAndAHitOnAHazardScores()
+    {
+        using (Run run = Playing())
+        {
+            GameController gc = GC(run);
+            GrillScript grill = (GrillScript)PutKind(run, "Grill", 2.5f);
+            float score = gc.TotalScore, pies = gc.SBTotalCowPies;
+            Camera cam = gc.MainCamera;
+            Vector3 at = grill.myTransform.position - cam.transform.position;
+            float half = cam.orthographicSize;
+            float x = Screen.width / 2f + at.x / (half * Screen.width / Screen.height) * Screen.width / 2f;
+            float y = Screen.height / 2f + at.y / half * Screen.height / 2f;
+            run.Do(FormattableString.Invariant($"touch {x} {y}"));
+            Assert.Contains(run.Reports, r => r.Value.StartsWith("sound CowPieShotAudio"));
+            Assert.Equal(pies + 1, gc.SBTotalCowPies);
+            Assert.True(gc.TotalScore >= score + grill.ScoreAmt, "the hit scores");
+        }
+    }
+}
+
+public class PlayScreensTests
+{
+    static Run Playing(params string[] saved)
+    {
+        Environment.SetEnvironmentVariable("RANDOM_SEED", "2");
+        Run run = new Run(saved).StartGame();
+        run.Do("tap MainMenuButtonPlay", "wait 3");
+        return run;
+    }
+
+    [Fact]
+    public void PauseFreezesTheGameThreeTimesAndATapResumes()
+    {
+        using (Run run = Playing())
+        {
+            for (int left = 2; left >= 0; left--)
+            {
+                run.Do("tap GamePauseButton", "wait 1");
+                Assert.Equal("GMGamePaused", run.Mode);
+                Assert.Contains("text GamePausedText: " + left + " more times.", run.Screen);
+                Assert.Equal(0f, Time.timeScale);
+                run.Do("touch 320 600", "wait 0.2");
+                Assert.Equal("GMSaveBetsy", run.Mode);
+                Assert.True(Time.timeScale > 1);
+            }
+            run.Do("tap GamePauseButton", "wait 1");
+            Assert.Equal("GMSaveBetsy", run.Mode);
+        }
+    }
+
+    [Fact]
+    public void HelpDuringPlayShowsHowToPlayAndBackResumes()
+    {
+        using (Run run = Playing())
+        {
+            Rect help = run.Find<GUITexture>("HowToPlayButton").ScreenRect;
+            run.Do(FormattableString.Invariant($"touch {help.x + help.width / 2} {help.y + help.height / 2}"), "wait 3");
+            Assert.Equal("GMHowToPlay", run.Mode);
+            Assert.Contains("text HowToPlayText1: Tilt to steer", run.Screen);
+            run.Do("tap HowToPlayButtonBack", "wait 3");
+            Assert.Equal("GMSaveBetsy", run.Mode);
+            Assert.False(run.Find<Rigidbody>("Player").isKinematic);
+        }
+    }
+
+    [Fact]
+    public void GameOverShowsTheGameKeepsTheLocalHighScoreAndLeadsOn()
+    {
+        using (Run run = Playing())
+        {
+            run.Do("wait 20");
+            Assert.Equal("GMGameOver", run.Mode);
+            string screen = run.Screen;
+            foreach (string label in new[] { "GameOverTextScore: ", "GameOverTextHeight: ", "GameOverTextSaves: ", "GameOverTextBounces: ", "New local high score!" })
+                Assert.Contains(label, screen);
+            string score = run.Find<GUIText>("GameOverTextScore").text;
+            Assert.Equal(score, run.Saved("HSSaveBetsy_Score1"));
+            Assert.Equal("Player", run.Saved("HSSaveBetsy_Name1"));
+            Assert.Contains(run.Game.Printed, l => l.Contains("CutsceneText1: Cows have a"));
+            run.Do("tap GameOverNameEntryBackground", "type Daisy", "wait 1");
+            Assert.Contains("text GameOverNameEntry: Daisy", run.Screen);
+            Assert.Equal("Daisy", run.Saved("lastPlayerName"));
+            run.Do("tap GameOverButtonPlayAgain", "wait 3");
+            Assert.Equal("GMSaveBetsy", run.Mode);
+            Assert.Equal("2", run.Saved("timesPlayed"));
+            typeof(PlayTests).GetMethod("PutKind", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { run, "Grinder", 0f });
+            run.Do("wait 12");
+            Assert.Equal("GMGameOver", run.Mode);
+            run.Do("tap GameOverButtonMenu", "wait 4");
+            Assert.Equal("GMMainMenu", run.Mode);
+            Assert.Contains("text MainMenuTimesLeftText: 8 plays left", run.Screen);
+        }
+    }
+
+    [Fact]
+    public void WithNoPlaysLeftPlayIsRefusedWithTheOutOfPlaysMessage()
+    {
+        using (Run run = new Run("f\ttimesLeft\t0", "f\tStandardHighScores1\t1").StartGame())
+        {
+            Assert.Contains("text MainMenuTimesLeftText: 0 plays left", run.Screen);
+            run.Do("tap MainMenuButtonPlay", "wait 1");
+            Assert.Equal("GMMainMenu", run.Mode);
+            Assert.Contains("text MessageTitle1: Out Of Plays", run.Screen);
+        }
+    }
+
+    [Fact]
+    public void CalibrationSetKeepsTheTiltResetZeroesItBackReturns()
+    {
+        using (Run run = new Run().StartGame())
+        {
+            run.Do("tap MainMenuButtonOptions", "wait 2", "tap OptionsButtonCalibration", "wait 3");
+            Assert.Equal("GMCalibration", run.Mode);
+            Assert.Contains("text CalibrationText: Hold the device straight", run.Screen);
+            run.Do("tilt 0.25", "tap CalibrationButtonSet", "wait 0.5");
+            Assert.Equal("0.25", run.Saved("CalibrationAmt"));
+            run.Do("tap CalibrationButtonReset", "wait 0.5");
+            Assert.Equal("0", run.Saved("CalibrationAmt"));
+            run.Do("tap CalibrationButtonBack", "wait 3");
+            Assert.Equal("GMOptions", run.Mode);
+        }
+    }
+
+    [Fact]
+    public void EnteringTheBossZoneStartsTheBossStage()
+    {
+        using (Run run = Playing())
+        {
+            GameController gc = run.Find<GameController>("GC");
+            Transform boss = run.Find<Transform>("BossLevel");
+            Assert.Equal(50f, boss.position.x);
+            boss.position = run.Find<Transform>("Player").position;
+            run.Do("wait 0.5");
+            Assert.True(gc.BossLevelStarted);
+            Assert.False(gc.AmInBossLevel);
+            Assert.Equal(50f, boss.position.x);
+            run.Do("wait 2");
+            Assert.True(gc.AmInBossLevel);
+        }
+    }
 }

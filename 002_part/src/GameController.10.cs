@@ -438,7 +438,8 @@ public partial class GameController : MonoBehaviour
 
     public IEnumerator closeHowToPlay()
     {
-        StartCoroutine(closeGameOverAndDisplayMainMenu());
+        // Back to the menu, the menu is set up again; back to play, the game goes on.
+        if (HoldHowToPlayMode == GMMainMenu) StartCoroutine(closeGameOverAndDisplayMainMenu());
         // This restores the game speed for gameplay, whatever it was while the help screen was
         // open.
         Time.timeScale = timeScaleSpeed;

@@ -10,6 +10,7 @@ public class Messaging : MonoBehaviour {
 	public GUIText Title1Text;
 	public GUIText Title2Text;
 	public GUIText MessageText;
+	private int messagesShown;
 
 	/// <summary>
 	/// Called as a statement, so it starts its own coroutine: the box shows after delayStart for
@@ -22,14 +23,17 @@ public class Messaging : MonoBehaviour {
 
 	IEnumerator showMessageBox(string title1, string title2, string message, float delayStart, float showTime, string imageName)
 	{
+		// A newer message takes the box over; this one then leaves it alone.
+		int thisMessage = ++messagesShown;
 		yield return new WaitForSeconds(delayStart);
+		if (thisMessage != messagesShown) yield break;
 		Transform background = transform.Find(imageName);
 		Title1Text.text = title1;
 		Title2Text.text = title2;
 		MessageText.text = message;
 		showBox(background, true);
 		yield return new WaitForSeconds(showTime);
-		showBox(background, false);
+		if (thisMessage == messagesShown) showBox(background, false);
 	}
 
 	void showBox(Transform background, bool show)
