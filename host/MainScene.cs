@@ -133,7 +133,7 @@ public static class MainScene
         PlayerScript playerScript = player.AddComponent<PlayerScript>();
         Rigidbody playerBody = player.AddComponent<Rigidbody>();
         playerBody.isKinematic = true;
-        player.AddComponent<BoxCollider>().size = new Vector3(0.6f, 0.6f, 1);
+        player.AddComponent<BoxCollider>().size = new Vector3(0.8f, 1f, 1);
         playerScript.thePlayer = player.transform;
         playerScript.GC = GC;
         playerScript.GameControllerScript = gc;

@@ -31,7 +31,7 @@ public static class Templates
     public static void Build(GameController gc, Transform GC, Transform player, PlayerScript playerScript)
     {
         column = 0;
-        Vector3 platform = new Vector3(1.1f, 0.3f, 1), item = new Vector3(0.6f, 0.6f, 1), hazard = new Vector3(0.9f, 0.9f, 1);
+        Vector3 platform = new Vector3(1.1f, 0.5f, 1), item = new Vector3(0.6f, 0.6f, 1), hazard = new Vector3(0.9f, 0.9f, 1);
 
         PlatformScript platformScript;
         gc.PlatformTransformClone = Template("Platform", GC, player, playerScript, platform, out platformScript);

@@ -23,8 +23,8 @@ public class PlayTests
     /// would, at this offset from the cow.</summary>
     static T Put<T>(Run run, string kind, float dy) where T : MonoBehaviour
     {
-        T script = EngineHost.Objects.Where(o => o.name == kind + "Collider" && o.transform.parent.name == kind + "(Clone)")
-            .Select(o => o.GetComponent<T>()).First(s => (bool)typeof(T).GetFields().First(f => f.Name.EndsWith("IsAvailable", StringComparison.OrdinalIgnoreCase)).GetValue(s));
+        T[] pool = EngineHost.Objects.Where(o => o.name == kind + "Collider" && o.transform.parent.name == kind + "(Clone)").Select(o => o.GetComponent<T>()).ToArray();
+        T script = pool.FirstOrDefault(s => (bool)typeof(T).GetFields().First(f => f.Name.EndsWith("IsAvailable", StringComparison.OrdinalIgnoreCase)).GetValue(s)) ?? pool[0];
         Vector3 p = Player(run).transform.position;
         typeof(T).GetMethod("isAvailable").Invoke(script, new object[] { -1f, -1f, false, new Vector3(p.x, p.y + dy, 0) });
         return script;
@@ -81,6 +81,57 @@ public class PlayTests
                 case "Haystack": Assert.True(cow.hasHaystack && cow.isProtected); Assert.Equal(1, gc.SBTotalHaystacks); break;
                 case "HorseCostume": Assert.True(cow.hasHorseCostume && cow.isProtected); Assert.Equal(1, gc.SBTotalHorseCostumes); break;
             }
+        }
+    }
+
+    [Fact]
+    public void BetsysFirstMessageShowsOnceTheCowPasses250Feet()
+    {
+        using (Run run = Playing())
+        {
+            GameController gc = GC(run);
+            Rigidbody cow = run.Find<Rigidbody>("Player");
+            // Springs from the game's pool, each time the cow starts to fall, carry it up fast.
+            for (int i = 0; i < 80 && !run.Game.Printed.Any(l => l.Contains("A message from Betsy")); i++)
+            {
+                if (cow.velocity.y < 0) PutKind(run, "Spring", -0.5f);
+                run.Game.Wait(0.25f);
+            }
+            Assert.True(gc.TotalHeight > 250);
+            Assert.DoesNotContain(run.Game.Printed.TakeWhile(l => !l.Contains("Height:25")), l => l.Contains("A message from Betsy"));
+            run.Game.Wait(3);
+            Assert.Contains(run.Game.Printed, l => l.Contains("feet already!"));
+        }
+    }
+
+    [Theory]
+    [InlineData("normal")]
+    [InlineData("moving")]
+    [InlineData("breakable")]
+    [InlineData("disintegrating")]
+    public void TheCowLandsOnEachKindOfPlatformAsItsRulesSay(string kind)
+    {
+        using (Run run = Playing())
+        {
+            Rigidbody cow = run.Find<Rigidbody>("Player");
+            while (cow.velocity.y > -2) run.Game.Frame();
+            PlatformScript platform = Put<PlatformScript>(run, "Platform", -0.6f);
+            if (kind == "breakable") platform.setIsBreakable();
+            if (kind == "disintegrating") platform.setDoesDisintegrate(false);
+            if (kind == "moving") platform.setIsMovable(1, -2, 2, 1, 1);
+            float x = platform.myTransform.position.x;
+            Renderer image = platform.myImage.GetComponent<Renderer>();
+            float highest = cow.velocity.y;
+            for (int i = 0; i < 18; i++) { run.Game.Frame(); highest = Math.Max(highest, cow.velocity.y); }
+            if (kind == "breakable")
+            {
+                Assert.True(highest < 0, "a breakable platform gives way");
+                Assert.Contains(run.Reports, r => r.Value.StartsWith("sound Crack"));
+                return;
+            }
+            Assert.True(highest > 5, "the cow bounces");
+            if (kind == "disintegrating") Assert.False(image.enabled);
+            if (kind == "moving") Assert.NotEqual(x, platform.myTransform.position.x);
         }
     }
 
