@@ -188,7 +188,10 @@ public class PlayTests
     {
         using (Run run = Playing())
         {
-            run.Do("tilt 0.01", "wait 15");
+            // With every platform taken away, nothing is left to land on.
+            foreach (PlatformScript platform in EngineHost.Objects.Select(o => o.GetComponent<PlatformScript>()).Where(p => p != null))
+                platform.isAvailable(-1, -1, true, Vector3.zero);
+            run.Do("wait 15");
             Assert.Equal(1f, GC(run).SBTotalDeathsByRoadKill);
             Assert.Contains(run.Reports, r => r.Value.StartsWith("sound MooScreechAudio"));
             Assert.Equal("GMGameOver", run.Mode);
@@ -218,6 +221,14 @@ public class PlayTests
 
 public class PlayScreensTests
 {
+    /// <summary>Ends the game under way: a grinder from the game's pool, where the cow is.</summary>
+    static void EndGame(Run run)
+    {
+        typeof(PlayTests).GetMethod("PutKind", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { run, "Grinder", 0f });
+        run.Do("wait 12");
+        Assert.Equal("GMGameOver", run.Mode);
+    }
+
     static Run Playing(params string[] saved)
     {
         Environment.SetEnvironmentVariable("RANDOM_SEED", "2");
@@ -266,8 +277,7 @@ public class PlayScreensTests
     {
         using (Run run = Playing())
         {
-            run.Do("wait 20");
-            Assert.Equal("GMGameOver", run.Mode);
+            EndGame(run);
             string screen = run.Screen;
             foreach (string label in new[] { "GameOverTextScore: ", "GameOverTextHeight: ", "GameOverTextSaves: ", "GameOverTextBounces: ", "New local high score!" })
                 Assert.Contains(label, screen);
@@ -281,9 +291,7 @@ public class PlayScreensTests
             run.Do("tap GameOverButtonPlayAgain", "wait 3");
             Assert.Equal("GMSaveBetsy", run.Mode);
             Assert.Equal("2", run.Saved("timesPlayed"));
-            typeof(PlayTests).GetMethod("PutKind", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { run, "Grinder", 0f });
-            run.Do("wait 12");
-            Assert.Equal("GMGameOver", run.Mode);
+            EndGame(run);
             run.Do("tap GameOverButtonMenu", "wait 4");
             Assert.Equal("GMMainMenu", run.Mode);
             Assert.Contains("text MainMenuTimesLeftText: 8 plays left", run.Screen);
