@@ -79,6 +79,25 @@ public class Game
                 Rect r = button.ScreenRect;
                 Touch(new Vector2(r.x + r.width / 2, r.y + r.height / 2));
                 break;
+            case "press":
+                GUI.Drawn[] all = GUI.LastFrame.Where(d => d.kind == "button").ToArray();
+                int number;
+                GUI.Drawn pressed = arg.StartsWith("#") && int.TryParse(arg.Substring(1), out number) && number >= 1 && number <= all.Length
+                    ? all[number - 1] : all.FirstOrDefault(d => d.text == arg);
+                if (pressed == null) { Print("no button \"" + arg + "\" is drawn"); break; }
+                // OnGUI counts from the top of the screen, touches from the bottom.
+                Touch(new Vector2(pressed.rect.x + pressed.rect.width / 2, Screen.height - (pressed.rect.y + pressed.rect.height / 2)));
+                break;
+            case "drag":
+                float dy;
+                if (!float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out dy)) { Print("drag takes how far the finger moves up, in pixels, as in: drag 200"); break; }
+                // A finger put down mid-screen and moved up (or down) over ten frames.
+                Vector2 at = new Vector2(Screen.width / 2f, Screen.height / 2f);
+                Input.Feed(TouchPhase.Began, at, Vector2.zero);
+                for (int i = 1; i <= 10; i++) Input.Feed(TouchPhase.Moved, at + new Vector2(0, dy * i / 10), new Vector2(0, dy / 10));
+                Input.Feed(TouchPhase.Ended, at + new Vector2(0, dy), Vector2.zero);
+                for (int i = 0; i < 42; i++) Frame();
+                break;
             case "touch":
                 float[] xy = arg.Split(' ').Select(v => { float f; return float.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out f) ? f : float.NaN; }).ToArray();
                 if (xy.Length != 2 || xy.Any(float.IsNaN)) { Print("touch takes a screen point, as in: touch 320 480"); break; }
@@ -97,7 +116,7 @@ public class Game
                 Wait(0.5f);
                 break;
             default:
-                Print("unknown command: " + words[0] + " (commands: tap NAME, touch X Y, tilt X, type TEXT, wait SECONDS, quit)");
+                Print("unknown command: " + words[0] + " (commands: tap NAME, press TEXT, touch X Y, drag DY, tilt X, type TEXT, wait SECONDS, quit)");
                 break;
         }
         return true;
@@ -148,6 +167,12 @@ public class Game
             if (uiText != null && uiText.enabled && uiText.text.Length > 0) lines.Add("text " + go.name + ": " + uiText.text.Replace("\n", " / "));
         }
         if (buttons.Count > 0) lines.Add("buttons: " + string.Join(", ", buttons));
+        // What OnGUI drew: its labels, and its buttons by their text (or their number, as press takes them).
+        GUI.Drawn[] drawn = GUI.LastFrame;
+        foreach (GUI.Drawn d in drawn.Where(d => d.kind == "label" && d.text.Trim().Length > 0))
+            lines.Add("label: " + d.text.Replace("\r\n\r\n", " / ").Replace("\r\n", " / ").Replace("\n", " / "));
+        GUI.Drawn[] guiButtons = drawn.Where(d => d.kind == "button").ToArray();
+        if (guiButtons.Length > 0) lines.Add("gui buttons: " + string.Join(", ", guiButtons.Select((b, i) => "#" + (i + 1) + (b.text.Length > 0 ? " " + b.text : ""))));
         if (gc != null) lines.Insert(0, "mode: " + ModeName(gc));
         return string.Join("\n", lines);
     }

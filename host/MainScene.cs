@@ -102,6 +102,14 @@ public static class MainScene
         // each message.
         GameObject highScoresDisplay = Obj("HighScoresDisplay");
         HighScoresMenu highScoresMenu = highScoresDisplay.AddComponent<HighScoresMenu>();
+        // The score window on the 320x480 layout, and how its list scrolls under a finger.
+        highScoresMenu.GlobalWindowRect = new Rect(24, 95, 272, 190);
+        highScoresMenu.windowPad = 6;
+        highScoresMenu.scrollMinGlobal = 300;
+        highScoresMenu.scrollMargin = 40;
+        highScoresMenu.marginSpringiness = 200;
+        highScoresMenu.touchSpeed = 1;
+        highScoresMenu.coastSpeed = 2;
         highScoresDisplay.SetActive(false);
         GameObject messagingObject = Obj("Messaging");
         Messaging messaging = messagingObject.AddComponent<Messaging>();

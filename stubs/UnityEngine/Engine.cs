@@ -156,6 +156,7 @@ namespace UnityEngine
             foreach (MonoBehaviour mb in Behaviours()) if (mb.started && Runs(mb)) SendMessage(mb, "LateUpdate");
             GUI.BeginFrame();
             foreach (MonoBehaviour mb in Behaviours()) if (mb.started && Runs(mb)) SendMessage(mb, "OnGUI");
+            GUI.EndFrame();
             Input.EndFrame();
             DestroyDue();
             if (pendingLevel != null)

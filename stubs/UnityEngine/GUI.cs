@@ -59,10 +59,11 @@ namespace UnityEngine
 
         internal static void BeginFrame()
         {
-            LastFrame = drawn.ToArray();
             drawn.Clear();
             origins.Clear();
         }
+
+        internal static void EndFrame() { LastFrame = drawn.ToArray(); }
 
         static Vector2 Origin { get { return origins.Count == 0 ? Vector2.zero : origins.Peek(); } }
         static Rect ToScreen(Rect r) { return new Rect(r.x + Origin.x, r.y + Origin.y, r.width, r.height); }
