@@ -140,10 +140,9 @@ public class Game
     {
         List<string> lines = new List<string>();
         List<string> buttons = new List<string>();
-        GameController gc = null;
+        GameController gc = Controller();
         foreach (GameObject go in EngineHost.Objects.Where(o => o.activeInHierarchy))
         {
-            gc = gc ?? go.GetComponent<GameController>();
             UnityEngine.UI.Image image = go.GetComponent<UnityEngine.UI.Image>();
             if (image != null && image.enabled) lines.Add("image " + go.name + ": " + (image.sprite ? image.sprite.name : "(none)"));
             GUITexture texture = go.GetComponent<GUITexture>();
@@ -152,7 +151,8 @@ public class Game
                 Rect r = texture.ScreenRect;
                 if (OnScreen(r.x + r.width / 2, r.y + r.height / 2))
                 {
-                    if (gc == null && go.GetComponent<TextureMapScript>() == null) lines.Add("picture " + go.name + " at " + r);
+                    // The loaders' pictures are shown with their place; the game's by name.
+                    if (gc == null) lines.Add("picture " + go.name + " at " + r);
                     else buttons.Add(go.name + (texture.texture ? " [" + texture.texture.name + "]" : ""));
                 }
             }
@@ -177,6 +177,8 @@ public class Game
         return string.Join("\n", lines);
     }
 
+    static GameController Controller() { return EngineHost.Objects.Select(o => o.GetComponent<GameController>()).FirstOrDefault(c => c != null); }
+
     /// <summary>The name of the game mode the controller is in (GMMainMenu, GMOptions, ...).</summary>
     public static string ModeName(GameController gc)
     {
@@ -189,7 +191,7 @@ public class Game
     /// effects that are playing, named as the scene names them.</summary>
     public string DescribeScene()
     {
-        GameController gc = EngineHost.Objects.Select(o => o.GetComponent<GameController>()).FirstOrDefault(c => c != null);
+        GameController gc = Controller();
         if (gc == null || !gc.MainCamera) return "";
         Camera cam = gc.MainCamera;
         Vector3 c = cam.transform.position;
