@@ -91,14 +91,10 @@ public class HighScoreTests
         }
     }
 
-    static Run GameOver(params string[] saved)
+    static Run GameOver()
     {
-        Environment.SetEnvironmentVariable("RANDOM_SEED", "2");
-        Run run = new Run(saved).StartGame();
-        run.Do("tap MainMenuButtonPlay", "wait 3");
-        typeof(PlayTests).GetMethod("PutKind", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { run, "Grinder", 0f });
-        run.Do("wait 12");
-        Assert.Equal("GMGameOver", run.Mode);
+        Run run = new Run().PlayGame();
+        run.EndGame();
         return run;
     }
 

@@ -5,25 +5,16 @@ using Xunit;
 
 public class OfferTests
 {
-    static Run Menu(params string[] saved)
-    {
-        Run run = new Run(saved).StartGame();
-        return run;
-    }
-
     static void ToGameOver(Run run)
     {
-        Environment.SetEnvironmentVariable("RANDOM_SEED", "2");
         run.Do("tap MainMenuButtonPlay", "wait 3");
-        typeof(PlayTests).GetMethod("PutKind", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { run, "Grinder", 0f });
-        run.Do("wait 12");
-        Assert.Equal("GMGameOver", run.Mode);
+        run.EndGame();
     }
 
     [Fact]
     public void FiveMorePlaysWithNoAdServiceAddsNothingAndSaysSo()
     {
-        using (Run run = Menu("f\tStandardHighScores1\t1"))
+        using (Run run = new Run("f\tStandardHighScores1\t1").StartGame())
         {
             run.Do("tap MainMenuMoreLives", "wait 0.5");
             Assert.Contains(run.Reports, r => r.Value == "ad: not watched (no ad service)");
@@ -38,7 +29,7 @@ public class OfferTests
         UnityAds.AnswerForTests(1);
         try
         {
-            using (Run run = Menu("f\tStandardHighScores1\t1"))
+            using (Run run = new Run("f\tStandardHighScores1\t1").StartGame())
             {
                 run.Do("tap MainMenuMoreLives", "wait 0.5");
                 Assert.Contains("text MainMenuTimesLeftText: 15 plays left", run.Screen);
@@ -54,7 +45,7 @@ public class OfferTests
     [Fact]
     public void NoAdsWithNoStoreLeavesTheGameUnboughtAndTheLimitInForce()
     {
-        using (Run run = Menu("f\tStandardHighScores1\t1", "f\ttimesLeft\t0"))
+        using (Run run = new Run("f\tStandardHighScores1\t1", "f\ttimesLeft\t0").StartGame())
         {
             run.Do("tap PurchaseNoAds", "wait 1");
             Assert.Contains(run.Reports, r => r.Value == "purchase: not paid (no store)");
@@ -71,7 +62,7 @@ public class OfferTests
         CompleteProject.Purchaser.AnswerForTests(1);
         try
         {
-            using (Run run = Menu("f\tStandardHighScores1\t1", "f\ttimesLeft\t1"))
+            using (Run run = new Run("f\tStandardHighScores1\t1", "f\ttimesLeft\t1").StartGame())
             {
                 ToGameOver(run);
                 Assert.Equal("0", run.Saved("timesLeft"));

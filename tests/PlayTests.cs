@@ -6,34 +6,13 @@ using Xunit;
 
 public class PlayTests
 {
-    /// <summary>A game under way: started from the menu's Play button, the cow bouncing.</summary>
-    static Run Playing(params string[] saved)
-    {
-        Environment.SetEnvironmentVariable("RANDOM_SEED", "2");
-        Run run = new Run(saved).StartGame();
-        run.Do("tap MainMenuButtonPlay", "wait 3");
-        Assert.Equal("GMSaveBetsy", run.Mode);
-        return run;
-    }
-
     static GameController GC(Run run) { return run.Find<GameController>("GC"); }
     static PlayerScript Player(Run run) { return run.Find<PlayerScript>("Player"); }
-
-    /// <summary>Takes a free item of this kind from the game's pool and sets it where the game
-    /// would, at this offset from the cow.</summary>
-    static T Put<T>(Run run, string kind, float dy) where T : MonoBehaviour
-    {
-        T[] pool = EngineHost.Objects.Where(o => o.name == kind + "Collider" && o.transform.parent.name == kind + "(Clone)").Select(o => o.GetComponent<T>()).ToArray();
-        T script = pool.FirstOrDefault(s => (bool)typeof(T).GetFields().First(f => f.Name.EndsWith("IsAvailable", StringComparison.OrdinalIgnoreCase)).GetValue(s)) ?? pool[0];
-        Vector3 p = Player(run).transform.position;
-        typeof(T).GetMethod("isAvailable").Invoke(script, new object[] { -1f, -1f, false, new Vector3(p.x, p.y + dy, 0) });
-        return script;
-    }
 
     [Fact]
     public void PlayChargesAPlayBuildsRowsAndTheCowBouncesUpwardSteeredByTilt()
     {
-        using (Run run = Playing())
+        using (Run run = new Run().PlayGame())
         {
             Assert.Equal("1", run.Saved("timesPlayed"));
             Assert.Equal("9 plays left", run.Find<GUIText>("MainMenuTimesLeftText").text);
@@ -65,12 +44,11 @@ public class PlayTests
     [InlineData("HorseCostume")]
     public void EachPickupDoesWhatThePlayerScriptDoesForIt(string kind)
     {
-        using (Run run = Playing())
+        using (Run run = new Run().PlayGame())
         {
             PlayerScript cow = Player(run);
             GameController gc = GC(run);
-            Type script = typeof(GameController).Assembly.GetType(kind + "Script");
-            typeof(PlayTests).GetMethod("Put", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(script).Invoke(null, new object[] { run, kind, -0.5f });
+            run.Put(kind, -0.5f);
             run.Game.Wait(0.3f);
             switch (kind)
             {
@@ -87,14 +65,14 @@ public class PlayTests
     [Fact]
     public void BetsysFirstMessageShowsOnceTheCowPasses250Feet()
     {
-        using (Run run = Playing())
+        using (Run run = new Run().PlayGame())
         {
             GameController gc = GC(run);
             Rigidbody cow = run.Find<Rigidbody>("Player");
             // Springs from the game's pool, each time the cow starts to fall, carry it up fast.
             for (int i = 0; i < 80 && !run.Game.Printed.Any(l => l.Contains("A message from Betsy")); i++)
             {
-                if (cow.velocity.y < 0) PutKind(run, "Spring", -0.5f);
+                if (cow.velocity.y < 0) run.Put("Spring", -0.5f);
                 run.Game.Wait(0.25f);
             }
             Assert.True(gc.TotalHeight > 250);
@@ -111,11 +89,11 @@ public class PlayTests
     [InlineData("disintegrating")]
     public void TheCowLandsOnEachKindOfPlatformAsItsRulesSay(string kind)
     {
-        using (Run run = Playing())
+        using (Run run = new Run().PlayGame())
         {
             Rigidbody cow = run.Find<Rigidbody>("Player");
             while (cow.velocity.y > -2) run.Game.Frame();
-            PlatformScript platform = Put<PlatformScript>(run, "Platform", -0.6f);
+            PlatformScript platform = (PlatformScript)run.Put("Platform", -0.6f);
             if (kind == "breakable") platform.setIsBreakable();
             if (kind == "disintegrating") platform.setDoesDisintegrate(false);
             if (kind == "moving") platform.setIsMovable(1, -2, 2, 1, 1);
@@ -135,12 +113,6 @@ public class PlayTests
         }
     }
 
-    static MonoBehaviour PutKind(Run run, string kind, float dy)
-    {
-        Type script = typeof(GameController).Assembly.GetType(kind + "Script");
-        return (MonoBehaviour)typeof(PlayTests).GetMethod("Put", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(script).Invoke(null, new object[] { run, kind, dy });
-    }
-
     [Theory]
     [InlineData("Grinder")]
     [InlineData("ElectricFence")]
@@ -151,10 +123,10 @@ public class PlayTests
     [InlineData("Tornado")]
     public void EachHazardEndsTheGameThroughItsDeathRoutine(string kind)
     {
-        using (Run run = Playing())
+        using (Run run = new Run().PlayGame())
         {
             GameController gc = GC(run);
-            PutKind(run, kind, 0);
+            run.Put(kind, 0);
             run.Game.Wait(0.5f);
             Assert.Equal(1f, (float)typeof(GameController).GetField("SBTotalDeathsBy" + kind).GetValue(gc));
             Assert.False(Player(run).isActive);
@@ -166,15 +138,15 @@ public class PlayTests
     [Fact]
     public void AProtectedHitScoresAndDropsTheProtection()
     {
-        using (Run run = Playing())
+        using (Run run = new Run().PlayGame())
         {
             PlayerScript cow = Player(run);
             GameController gc = GC(run);
-            PutKind(run, "Haystack", -0.5f);
+            run.Put("Haystack", -0.5f);
             run.Game.Wait(0.3f);
             Assert.True(cow.isProtected);
             float score = gc.TotalScore;
-            ButcherScript butcher = (ButcherScript)PutKind(run, "Butcher", 0);
+            ButcherScript butcher = (ButcherScript)run.Put("Butcher", 0);
             run.Game.Wait(1);
             Assert.False(cow.isProtected);
             Assert.Equal(0f, gc.SBTotalDeathsByButcher);
@@ -186,7 +158,7 @@ public class PlayTests
     [Fact]
     public void FallingOffTheBottomEndsTheGameAsRoadKill()
     {
-        using (Run run = Playing())
+        using (Run run = new Run().PlayGame())
         {
             // With every platform taken away, nothing is left to land on.
             foreach (PlatformScript platform in EngineHost.Objects.Select(o => o.GetComponent<PlatformScript>()).Where(p => p != null))
@@ -201,10 +173,10 @@ public class PlayTests
     [Fact]
     public void ATapFiresACowPieAndAHitOnAHazardScores()
     {
-        using (Run run = Playing())
+        using (Run run = new Run().PlayGame())
         {
             GameController gc = GC(run);
-            GrillScript grill = (GrillScript)PutKind(run, "Grill", 2.5f);
+            GrillScript grill = (GrillScript)run.Put("Grill", 2.5f);
             float score = gc.TotalScore, pies = gc.SBTotalCowPies;
             Camera cam = gc.MainCamera;
             Vector3 at = grill.myTransform.position - cam.transform.position;
@@ -221,26 +193,10 @@ public class PlayTests
 
 public class PlayScreensTests
 {
-    /// <summary>Ends the game under way: a grinder from the game's pool, where the cow is.</summary>
-    static void EndGame(Run run)
-    {
-        typeof(PlayTests).GetMethod("PutKind", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { run, "Grinder", 0f });
-        run.Do("wait 12");
-        Assert.Equal("GMGameOver", run.Mode);
-    }
-
-    static Run Playing(params string[] saved)
-    {
-        Environment.SetEnvironmentVariable("RANDOM_SEED", "2");
-        Run run = new Run(saved).StartGame();
-        run.Do("tap MainMenuButtonPlay", "wait 3");
-        return run;
-    }
-
     [Fact]
     public void PauseFreezesTheGameThreeTimesAndATapResumes()
     {
-        using (Run run = Playing())
+        using (Run run = new Run().PlayGame())
         {
             for (int left = 2; left >= 0; left--)
             {
@@ -260,7 +216,7 @@ public class PlayScreensTests
     [Fact]
     public void HelpDuringPlayShowsHowToPlayAndBackResumes()
     {
-        using (Run run = Playing())
+        using (Run run = new Run().PlayGame())
         {
             Rect help = run.Find<GUITexture>("HowToPlayButton").ScreenRect;
             run.Do(FormattableString.Invariant($"touch {help.x + help.width / 2} {help.y + help.height / 2}"), "wait 3");
@@ -275,9 +231,9 @@ public class PlayScreensTests
     [Fact]
     public void GameOverShowsTheGameKeepsTheLocalHighScoreAndLeadsOn()
     {
-        using (Run run = Playing())
+        using (Run run = new Run().PlayGame())
         {
-            EndGame(run);
+            run.EndGame();
             string screen = run.Screen;
             foreach (string label in new[] { "GameOverTextScore: ", "GameOverTextHeight: ", "GameOverTextSaves: ", "GameOverTextBounces: ", "New local high score!" })
                 Assert.Contains(label, screen);
@@ -291,7 +247,7 @@ public class PlayScreensTests
             run.Do("tap GameOverButtonPlayAgain", "wait 3");
             Assert.Equal("GMSaveBetsy", run.Mode);
             Assert.Equal("2", run.Saved("timesPlayed"));
-            EndGame(run);
+            run.EndGame();
             run.Do("tap GameOverButtonMenu", "wait 4");
             Assert.Equal("GMMainMenu", run.Mode);
             Assert.Contains("text MainMenuTimesLeftText: 8 plays left", run.Screen);
@@ -330,7 +286,7 @@ public class PlayScreensTests
     [Fact]
     public void EnteringTheBossZoneStartsTheBossStage()
     {
-        using (Run run = Playing())
+        using (Run run = new Run().PlayGame())
         {
             GameController gc = run.Find<GameController>("GC");
             Transform boss = run.Find<Transform>("BossLevel");

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -36,6 +37,38 @@ public class Run : IDisposable
         Game.Wait(4);
         Assert.Equal("GMMainMenu", Mode);
         return this;
+    }
+
+    /// <summary>Starts the program and a game from the menu's Play button: the same game each time.</summary>
+    public Run PlayGame()
+    {
+        Environment.SetEnvironmentVariable("RANDOM_SEED", "2");
+        StartGame();
+        Do("tap MainMenuButtonPlay", "wait 3");
+        Assert.Equal("GMSaveBetsy", Mode);
+        return this;
+    }
+
+    /// <summary>Takes an item of this kind from the game's pool (a free one while there is one) and
+    /// sets it where the game would, this far above the cow.</summary>
+    public MonoBehaviour Put(string kind, float dy)
+    {
+        Type type = typeof(GameController).Assembly.GetType(kind + "Script");
+        MonoBehaviour[] pool = EngineHost.Objects.Where(o => o.name == kind + "Collider" && o.transform.parent.name == kind + "(Clone)")
+            .Select(o => (MonoBehaviour)o.GetComponent(type)).ToArray();
+        FieldInfo free = type.GetFields().First(f => f.Name.EndsWith("IsAvailable", StringComparison.OrdinalIgnoreCase));
+        MonoBehaviour item = pool.FirstOrDefault(s => (bool)free.GetValue(s)) ?? pool[0];
+        Vector3 cow = Find<Transform>("Player").position;
+        type.GetMethod("isAvailable").Invoke(item, new object[] { -1f, -1f, false, new Vector3(cow.x, cow.y + dy, 0) });
+        return item;
+    }
+
+    /// <summary>Ends the game under way: a grinder from the game's pool, where the cow is.</summary>
+    public void EndGame()
+    {
+        Put("Grinder", 0);
+        Do("wait 12");
+        Assert.Equal("GMGameOver", Mode);
     }
 
     /// <summary>Ends the program and starts it again on the same saved settings.</summary>
