@@ -157,7 +157,6 @@ namespace UnityEngine
             GUI.BeginFrame();
             foreach (MonoBehaviour mb in Behaviours()) if (mb.started && Runs(mb)) SendMessage(mb, "OnGUI");
             GUI.EndFrame();
-            Input.EndFrame();
             DestroyDue();
             if (pendingLevel != null)
             {

@@ -33,15 +33,6 @@ namespace UnityEngine
             queued.Enqueue(new Touch { position = position, deltaPosition = delta, phase = phase });
         }
 
-        /// <summary>Press and release at a screen point, over two frames.</summary>
-        public static void Tap(Vector2 position)
-        {
-            Feed(TouchPhase.Began, position, Vector2.zero);
-            Feed(TouchPhase.Ended, position, Vector2.zero);
-        }
-
-        public static bool Pending { get { return queued.Count > 0; } }
-
         internal static void BeginFrame()
         {
             touches.Clear();
@@ -50,8 +41,6 @@ namespace UnityEngine
             touches.Add(t);
             mousePosition = (Vector3)t.position;
         }
-
-        internal static void EndFrame() { }
     }
 
     public enum TouchScreenKeyboardType { Default, ASCIICapable, NumbersAndPunctuation, URL, NumberPad, PhonePad, NamePhonePad, EmailAddress }

@@ -55,17 +55,18 @@ namespace UnityEngine
                 rb.transform.position = rb.transform.position + rb.velocity * dt;
             }
             Collider[] all = EngineHost.FindObjectsOfType(typeof(Collider)).Cast<Collider>().Where(c => c.enabled).ToArray();
+            // Each collider's box and whether it has a rigidbody, worked out once a step.
+            Vector3[] min = all.Select(c => c.Min).ToArray(), max = all.Select(c => c.Max).ToArray();
+            bool[] body = all.Select(c => c.GetComponent<Rigidbody>() != null).ToArray();
             var now = new HashSet<Tuple<Collider, Collider>>();
             for (int i = 0; i < all.Length; i++)
                 for (int j = i + 1; j < all.Length; j++)
                 {
                     Collider a = all[i], b = all[j];
-                    if (!(a.isTrigger || b.isTrigger) || ignored.Contains(Tuple.Create(a, b))) continue;
-                    if (a.gameObject == b.gameObject) continue;
                     // Triggers only fire where one side has a rigidbody, as in the engine.
-                    if (a.GetComponent<Rigidbody>() == null && b.GetComponent<Rigidbody>() == null) continue;
-                    Vector3 amin = a.Min, amax = a.Max, bmin = b.Min, bmax = b.Max;
-                    if (amin.x <= bmax.x && amax.x >= bmin.x && amin.y <= bmax.y && amax.y >= bmin.y && amin.z <= bmax.z && amax.z >= bmin.z)
+                    if (!(body[i] || body[j]) || !(a.isTrigger || b.isTrigger) || a.gameObject == b.gameObject) continue;
+                    if (min[i].x <= max[j].x && max[i].x >= min[j].x && min[i].y <= max[j].y && max[i].y >= min[j].y && min[i].z <= max[j].z && max[i].z >= min[j].z
+                        && !ignored.Contains(Tuple.Create(a, b)))
                         now.Add(Tuple.Create(a, b));
                 }
             foreach (var p in now) Send(p, touching.Contains(p) ? "OnTriggerStay" : "OnTriggerEnter");
