@@ -170,7 +170,7 @@ public class Game
         // What OnGUI drew: its labels, and its buttons by their text (or their number, as press takes them).
         GUI.Drawn[] drawn = GUI.LastFrame;
         foreach (GUI.Drawn d in drawn.Where(d => d.kind == "label" && d.text.Trim().Length > 0))
-            lines.Add("label: " + d.text.Replace("\r\n\r\n", " / ").Replace("\r\n", " / ").Replace("\n", " / "));
+            lines.Add("label: " + d.text.Replace("\r\n", " / ").Replace("\n", " / "));
         GUI.Drawn[] guiButtons = drawn.Where(d => d.kind == "button").ToArray();
         if (guiButtons.Length > 0) lines.Add("gui buttons: " + string.Join(", ", guiButtons.Select((b, i) => "#" + (i + 1) + (b.text.Length > 0 ? " " + b.text : ""))));
         if (gc != null) lines.Insert(0, "mode: " + ModeName(gc));

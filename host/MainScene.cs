@@ -261,12 +261,12 @@ public static class MainScene
         gc.titleTextureScript = Picture("MainMenuTitle", mainMenu).GetComponent<TextureMapScript>();
         Texts(gc, mainMenu, "MainMenuLanguageText", "MainMenuTimesLeftText");
 
-        // Over every screen: the two offers, help and pause, in the bottom strip.
+        // In the bottom strip: the two offers, help (a main-menu button) and pause.
         GUITexture noAds = Picture("PurchaseNoAds", null, 4, new Rect(0, 10, 70, 40));
         gc.PurchaseNoAds = noAds;
         gc.MainMenuPurchasedGame = noAds;
         gc.MainMenuMoreLives = Picture("MainMenuMoreLives", null, 4, new Rect(80, 10, 70, 40));
-        gc.HowToPlayButton = Picture("HowToPlayButton", null, 4, new Rect(160, 10, 40, 40));
+        gc.HowToPlayButton = Picture("HowToPlayButton", mainMenu, 4, new Rect(160, 10, 40, 40));
         gc.TestButton = Picture("TestButton", null, 4, new Rect(210, 10, 40, 40));
         gc.GamePauseButton = Picture("GamePauseButton", null, 4, new Rect(292, 0, 28, 28));
         gc.ScoringBackground = Picture("ScoringBackground", null, 4, new Rect(0, 440, 320, 40));

@@ -50,6 +50,9 @@ public static class Templates
         ButcherScript butcher; gc.ButcherTransformClone = Template("Butcher", GC, player, playerScript, hazard, out butcher);
         TRexScript trex; gc.TRexTransformClone = Template("TRex", GC, player, playerScript, hazard, out trex);
 
+        // Springs, wings and tornadoes have no image field: their art is on the prefab itself.
+        foreach (Transform plain in new[] { gc.SpringTransformClone, gc.WingsTransformClone, gc.TornadoTransformClone }) Placeholders.Art(plain.name + "Image", plain);
+
         MeatFactoryScript factory;
         gc.MeatFactoryTransformClone = Template("MeatFactory", GC, player, playerScript, new Vector3(1.2f, 1.2f, 1), out factory);
         GameObject carcass = new GameObject("Carcass");

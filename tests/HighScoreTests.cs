@@ -48,18 +48,20 @@ public class HighScoreTests
     {
         using (Run run = OnHighScores("s\tHSSaveBetsy_Score1\t1200", "s\tHSSaveBetsy_Name1\tDaisy", "s\tHSSaveBetsy_Date1\t12/01/2026", "f\tSBTotalGamesPlayed\t7", "f\tSBTotalDeathsByGrill\t3"))
         {
-            Assert.Contains("label: 1. Daisy / 2. Player1", run.Screen);
-            Assert.Contains("label: 1200 / 0", run.Screen);
-            Assert.Contains("12/01/2026 / 01/01/2010", run.Screen);
+            Assert.Contains("label: 1. Daisy /  / 2. Player1", run.Screen);
+            Assert.Contains("label: 1200 /  / 0", run.Screen);
+            Assert.Contains("12/01/2026 /  / 01/01/2010", run.Screen);
             HighScoresMenu menu = run.Find<HighScoresMenu>("HighScoresDisplay");
             float top = menu.scrollVector;
             run.Do("drag -150");
             Assert.True(menu.scrollVector < top - 50, "a drag scrolls the list");
             run.Do("press Game Stats", "wait 1");
-            GUI.Drawn[] drawn = GUI.LastFrame.Where(d => d.kind == "label" && d.text.Length > 0).ToArray();
-            int column = Array.FindIndex(drawn, d => d.text.Contains("Games played"));
-            string[] labels = drawn[column].text.Split("\r\n");
-            string[] values = drawn[column + 1].text.Split("\r\n");
+            // A drag that lifts over the Global tab must not press it.
+            run.Do("drag -100", "wait 2");
+            string[] printed = run.Screen.Split('\n');
+            int column = Array.FindIndex(printed, l => l.StartsWith("label: ") && l.Contains("Games played"));
+            string[] labels = printed[column].Substring(7).Split(" / ");
+            string[] values = printed[column + 1].Substring(7).Split(" / ");
             Assert.Equal("7", values[Array.FindIndex(labels, l => l.Trim() == "Games played")]);
             Assert.Equal("3", values[Array.FindIndex(labels, l => l.Trim() == "Grill")]);
         }
@@ -78,9 +80,9 @@ public class HighScoreTests
             using (Run run = OnHighScores())
             {
                 run.Do("press Global", "wait 1");
-                Assert.Contains("label: 1. Old / 2. Week / 3. Fresh", run.Screen);
+                Assert.Contains("label: 1. Old /  / 2. Week /  / 3. Fresh", run.Screen);
                 run.Do("press Last Week", "wait 1");
-                Assert.Contains("label: 1. Week / 2. Fresh", run.Screen);
+                Assert.Contains("label: 1. Week /  / 2. Fresh", run.Screen);
                 run.Do("press Last 24 Hours", "wait 1");
                 Assert.Contains("label: 1. Fresh", run.Screen);
                 Assert.Contains("/ 2 hours ago", run.Screen);
@@ -123,7 +125,7 @@ public class HighScoreTests
             {
                 Assert.Contains("text GameOverHighScoreMessage: New global high score!", run.Screen);
                 run.Do("tap GameOverButtonMenu", "wait 4", "tap MainMenuButtonHighScores", "wait 3", "press Global", "wait 1");
-                Assert.Contains("label: 1. Top / 2. Player", run.Screen);
+                Assert.Contains("label: 1. Top /  / 2. Player", run.Screen);
             }
         }
         using (ScoreServer server = Server(2))

@@ -43,6 +43,7 @@ public class MenuTests
             run.Do("tap HowToPlayButtonBack", "wait 3");
             Assert.Equal("GMMainMenu", run.Mode);
             Assert.DoesNotContain("HowToPlayText1", run.Screen);
+            Assert.Contains(" HowToPlayButton,", run.Screen);
         }
     }
 

@@ -49,6 +49,7 @@ public class PlayTests
             PlayerScript cow = Player(run);
             GameController gc = GC(run);
             run.Put(kind, -0.5f);
+            Assert.Contains(run.Game.DescribeScene().Split(", "), art => art.StartsWith(kind, StringComparison.OrdinalIgnoreCase));
             run.Game.Wait(0.3f);
             switch (kind)
             {
@@ -127,6 +128,7 @@ public class PlayTests
         {
             GameController gc = GC(run);
             run.Put(kind, 0);
+            Assert.Contains(run.Game.DescribeScene().Split(", "), art => art.StartsWith(kind, StringComparison.OrdinalIgnoreCase));
             run.Game.Wait(0.5f);
             Assert.Equal(1f, (float)typeof(GameController).GetField("SBTotalDeathsBy" + kind).GetValue(gc));
             Assert.False(Player(run).isActive);
@@ -218,7 +220,7 @@ public class PlayScreensTests
     {
         using (Run run = new Run().PlayGame())
         {
-            Rect help = run.Find<GUITexture>("HowToPlayButton").ScreenRect;
+            Rect help = run.Find<GUITexture>("HowToPlayButton").pixelInset;
             run.Do(FormattableString.Invariant($"touch {help.x + help.width / 2} {help.y + help.height / 2}"), "wait 3");
             Assert.Equal("GMHowToPlay", run.Mode);
             Assert.Contains("text HowToPlayText1: Tilt to steer", run.Screen);
@@ -233,7 +235,11 @@ public class PlayScreensTests
     {
         using (Run run = new Run().PlayGame())
         {
+            // The game ends while the cow moves sideways; the next game's cow must not keep that.
+            float startX = run.Find<Transform>("Player").position.x;
+            run.Do("tilt 0.6", "wait 1");
             run.EndGame();
+            run.Do("tilt 0");
             string screen = run.Screen;
             foreach (string label in new[] { "GameOverTextScore: ", "GameOverTextHeight: ", "GameOverTextSaves: ", "GameOverTextBounces: ", "New local high score!" })
                 Assert.Contains(label, screen);
@@ -246,6 +252,7 @@ public class PlayScreensTests
             Assert.Equal("Daisy", run.Saved("lastPlayerName"));
             run.Do("tap GameOverButtonPlayAgain", "wait 3");
             Assert.Equal("GMSaveBetsy", run.Mode);
+            Assert.Equal(startX, run.Find<Transform>("Player").position.x, 2);
             Assert.Equal("2", run.Saved("timesPlayed"));
             run.EndGame();
             run.Do("tap GameOverButtonMenu", "wait 4");

@@ -1,6 +1,6 @@
 // Engine stand-in (not the real engine): the immediate-mode GUI that OnGUI draws with. Nothing is
 // drawn: each frame keeps the labels and buttons drawn, for the start program to print, and a
-// button reports true when a touch ends inside it.
+// button reports true when a touch that began inside it ends inside it.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -51,6 +51,7 @@ namespace UnityEngine
         static readonly List<Drawn> drawn = new List<Drawn>();
         static readonly Stack<Vector2> origins = new Stack<Vector2>();
         static GUISkin skinValue;
+        static Rect? pressed;
 
         public static GUISkin skin { get { return skinValue ?? (skinValue = new GUISkin()); } set { skinValue = value; } }
 
@@ -61,6 +62,7 @@ namespace UnityEngine
         {
             drawn.Clear();
             origins.Clear();
+            if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began) pressed = null;
         }
 
         internal static void EndFrame() { LastFrame = drawn.ToArray(); }
@@ -77,9 +79,13 @@ namespace UnityEngine
         public static bool Button(Rect position, string text, string style)
         {
             Add("button", position, text);
-            if (Input.touchCount == 0 || Input.GetTouch(0).phase != TouchPhase.Ended) return false;
-            Vector2 p = Input.GetTouch(0).position;
-            return ToScreen(position).Contains(new Vector2(p.x, Screen.height - p.y));
+            if (Input.touchCount == 0) return false;
+            Touch touch = Input.GetTouch(0);
+            Rect r = ToScreen(position);
+            bool inside = r.Contains(new Vector2(touch.position.x, Screen.height - touch.position.y));
+            // As in the engine, only the button that the press began on can fire when it ends.
+            if (touch.phase == TouchPhase.Began && inside) pressed = r;
+            return touch.phase == TouchPhase.Ended && inside && pressed.Equals(r);
         }
         public static bool Button(Rect position, string text, GUIStyle style) { return Button(position, text, "button"); }
 

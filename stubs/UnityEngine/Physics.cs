@@ -8,8 +8,12 @@ namespace UnityEngine
 {
     public class Rigidbody : Component
     {
-        public Vector3 velocity;
-        public bool isKinematic;
+        Vector3 moving;
+        bool kinematic;
+        // A kinematic body carries no velocity: turning it on stops the body, and a velocity set
+        // while it is on is dropped.
+        public Vector3 velocity { get { return kinematic ? Vector3.zero : moving; } set { if (!kinematic) moving = value; } }
+        public bool isKinematic { get { return kinematic; } set { kinematic = value; if (value) moving = Vector3.zero; } }
         public bool useGravity = true;
         public float mass = 1f;
         public void AddForce(Vector3 force) { if (!isKinematic) velocity = velocity + force / mass * Time.fixedDeltaTimeForForce; }
