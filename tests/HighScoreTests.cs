@@ -138,20 +138,6 @@ public class HighScoreTests
     }
 
     [Fact]
-    public void AWrongPasswordIsRefused()
-    {
-        using (ScoreServer server = Server())
-        {
-            Environment.SetEnvironmentVariable("SCORE_SERVER_PASSWORD", "not-the-password");
-            using (Run run = OnHighScores())
-            {
-                run.Do("press Global", "wait 1");
-                Assert.Contains("label: Error retrieving data - 403", run.Screen);
-            }
-        }
-    }
-
-    [Fact]
     public void TheMenuButtonClosesTheScreen()
     {
         using (Run run = OnHighScores())

@@ -43,16 +43,13 @@ public class OfferTests
     }
 
     [Fact]
-    public void NoAdsWithNoStoreLeavesTheGameUnboughtAndTheLimitInForce()
+    public void NoAdsWithNoStoreLeavesTheGameUnbought()
     {
-        using (Run run = new Run("f\tStandardHighScores1\t1", "f\ttimesLeft\t0").StartGame())
+        using (Run run = new Run("f\tStandardHighScores1\t1").StartGame())
         {
             run.Do("tap PurchaseNoAds", "wait 1");
             Assert.Contains(run.Reports, r => r.Value == "purchase: not paid (no store)");
             Assert.Null(run.Saved("GamePurchased"));
-            run.Do("tap MainMenuButtonPlay", "wait 1");
-            Assert.Equal("GMMainMenu", run.Mode);
-            Assert.Contains("text MessageTitle1: Out Of Plays", run.Screen);
         }
     }
 

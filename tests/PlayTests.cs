@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -77,7 +78,7 @@ public class PlayTests
                 run.Game.Wait(0.25f);
             }
             Assert.True(gc.TotalHeight > 250);
-            Assert.DoesNotContain(run.Game.Printed.TakeWhile(l => !l.Contains("Height:25")), l => l.Contains("A message from Betsy"));
+            Assert.DoesNotContain(run.Game.Printed.TakeWhile(l => { Match m = Regex.Match(l, @"Height:(\d+)"); return !m.Success || int.Parse(m.Groups[1].Value) < 250; }), l => l.Contains("A message from Betsy"));
             run.Game.Wait(3);
             Assert.Contains(run.Game.Printed, l => l.Contains("feet already!"));
         }

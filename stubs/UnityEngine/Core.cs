@@ -185,8 +185,6 @@ namespace UnityEngine
             if (worldPositionStays) position = world;
         }
 
-        public int childCount { get { return children.Count; } }
-        public Transform GetChild(int i) { return children[i]; }
         public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 
         public Vector3 localPosition { get { return localPositionValue; } set { localPositionValue = value; } }
@@ -226,8 +224,6 @@ namespace UnityEngine
 
         public void Rotate(Vector3 eulerAngles) { Rotate(eulerAngles.x, eulerAngles.y, eulerAngles.z); }
         public void Rotate(float x, float y, float z) { localRotationValue = localRotationValue * Quaternion.Euler(x, y, z); }
-
-        public void Translate(Vector3 d) { position = position + d; }
 
         /// <summary>The child with this name (a path with '/' goes down several levels).</summary>
         public Transform Find(string path)

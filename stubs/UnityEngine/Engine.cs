@@ -27,7 +27,6 @@ namespace UnityEngine
         /// <summary>What the engine reports as it happens (a clip starts, a level is asked for).</summary>
         public static event Action<string> Reported;
         /// <summary>The level loaded last.</summary>
-        public static string LoadedLevel { get; private set; }
 
         public static void Report(string what) { if (Reported != null) Reported(what); }
 
@@ -35,7 +34,7 @@ namespace UnityEngine
         public static void Reset()
         {
             objects.Clear(); coroutines.Clear(); pendingDestroys.Clear();
-            pendingLevel = null; pendingLevelOperation = null; buildDepth = 0; LoadedLevel = null;
+            pendingLevel = null; pendingLevelOperation = null; buildDepth = 0;
             Reported = null;
             Time.Reset();
             Input.Reset();
@@ -64,7 +63,6 @@ namespace UnityEngine
             objects.Clear();
             coroutines.Clear();
             pendingDestroys.Clear();
-            LoadedLevel = level;
             Report("level \"" + level + "\" loaded");
             Build(build);
         }
@@ -280,19 +278,15 @@ namespace UnityEngine
         public static float time { get { return (float)scaledTime; } }
         public static float deltaTime { get; private set; }
         public static float realtimeSinceStartup { get { return (float)realTime; } }
-        public static float unscaledDeltaTime { get; private set; }
         public static float timeScale = 1f;
-        public static int frameCount { get; private set; }
         internal static float fixedDeltaTimeForForce = 0.02f;
 
-        internal static void Reset() { scaledTime = 0; realTime = 0; deltaTime = 0; timeScale = 1; frameCount = 0; }
+        internal static void Reset() { scaledTime = 0; realTime = 0; deltaTime = 0; timeScale = 1; }
         internal static void Advance(float dt)
         {
-            unscaledDeltaTime = dt;
             realTime += dt;
             deltaTime = dt * timeScale;
             scaledTime += (double)dt * timeScale;
-            frameCount++;
         }
     }
 
@@ -302,7 +296,6 @@ namespace UnityEngine
     {
         /// <summary>The stand-in has a network when the host says so (it has, unless told otherwise).</summary>
         public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static string loadedLevelName { get { return EngineHost.LoadedLevel; } }
         public static AsyncOperation LoadLevelAsync(string name) { return EngineHost.LoadLevelAsync(name); }
         public static void LoadLevel(string name) { EngineHost.LoadLevelAsync(name); }
     }

@@ -7,7 +7,7 @@ namespace UnityEngine
 {
     public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
 
-    public class GUIStyleState { public Texture2D background; public Color textColor = Color.white; }
+    public class GUIStyleState { public Texture2D background; }
     public class GUISettings { public Color selectionColor = new Color(0.5f, 0.5f, 1f); }
 
     public class GUIStyle

@@ -8,7 +8,6 @@ namespace UnityEngine
 
     public struct Touch
     {
-        public int fingerId;
         public Vector2 position;
         public Vector2 deltaPosition;
         public TouchPhase phase;
@@ -23,7 +22,6 @@ namespace UnityEngine
         public static Vector3 mousePosition { get; private set; }
         public static int touchCount { get { return touches.Count; } }
         public static Touch GetTouch(int index) { return touches[index]; }
-        public static bool GetMouseButton(int button) { return touches.Count > 0; }
 
         internal static void Reset() { touches.Clear(); queued.Clear(); acceleration = Vector3.zero; mousePosition = Vector3.zero; TouchScreenKeyboard.current = null; }
 

@@ -15,20 +15,18 @@ namespace UnityEngine
         public Vector3 velocity { get { return kinematic ? Vector3.zero : moving; } set { if (!kinematic) moving = value; } }
         public bool isKinematic { get { return kinematic; } set { kinematic = value; if (value) moving = Vector3.zero; } }
         public bool useGravity = true;
-        public float mass = 1f;
-        public void AddForce(Vector3 force) { if (!isKinematic) velocity = velocity + force / mass * Time.fixedDeltaTimeForForce; }
+        public void AddForce(Vector3 force) { if (!isKinematic) velocity = velocity + force * Time.fixedDeltaTimeForForce; }
     }
 
-    /// <summary>A box around the transform's position: size and center in the object's own units.</summary>
+    /// <summary>A box around the transform's position: size in the object's own units.</summary>
     public class Collider : Component
     {
         public bool isTrigger;
         public bool enabled = true;
         public Vector3 size = Vector3.one;
-        public Vector3 center;
 
-        internal Vector3 Min { get { Vector3 c = transform.position + center, h = Vector3.Scale(size, Abs(transform.localScale)) / 2; return c - h; } }
-        internal Vector3 Max { get { Vector3 c = transform.position + center, h = Vector3.Scale(size, Abs(transform.localScale)) / 2; return c + h; } }
+        internal Vector3 Min { get { Vector3 c = transform.position, h = Vector3.Scale(size, Abs(transform.localScale)) / 2; return c - h; } }
+        internal Vector3 Max { get { Vector3 c = transform.position, h = Vector3.Scale(size, Abs(transform.localScale)) / 2; return c + h; } }
         static Vector3 Abs(Vector3 v) { return new Vector3(Math.Abs(v.x), Math.Abs(v.y), Math.Abs(v.z)); }
     }
 

@@ -45,7 +45,6 @@ namespace UnityEngine
         public Color color = Color.white;
         public Vector2 mainTextureOffset;
         public Vector2 mainTextureScale = new Vector2(1, 1);
-        public Texture mainTexture;
         public void SetColor(string property, Color c) { if (property == "_Color") color = c; }
         internal Material Copy() { return (Material)MemberwiseClone(); }
     }
@@ -100,8 +99,6 @@ namespace UnityEngine
     {
         public Color backgroundColor = Color.black;
         public float orthographicSize = 5f;
-        public bool orthographic = true;
-        public float fieldOfView = 60f;
 
         /// <summary>A ray from the camera through a screen point: for the orthographic camera, straight
         /// ahead from the point of the view that the screen point shows.</summary>
@@ -110,10 +107,7 @@ namespace UnityEngine
             float aspect = (float)Screen.width / Screen.height;
             float vx = screenPos.x / Screen.width * 2 - 1, vy = screenPos.y / Screen.height * 2 - 1;
             Vector3 p = transform.position;
-            if (orthographic)
-                return new Ray(new Vector3(p.x + vx * orthographicSize * aspect, p.y + vy * orthographicSize, p.z), new Vector3(0, 0, 1));
-            float h = (float)Math.Tan(fieldOfView * Math.PI / 360);
-            return new Ray(p, new Vector3(vx * h * aspect, vy * h, 1));
+            return new Ray(new Vector3(p.x + vx * orthographicSize * aspect, p.y + vy * orthographicSize, p.z), new Vector3(0, 0, 1));
         }
     }
 
