@@ -12,10 +12,10 @@ namespace UnityEngine
         bool kinematic;
         // A kinematic body carries no velocity: turning it on stops the body, and a velocity set
         // while it is on is dropped.
-        public Vector3 velocity { get { return kinematic ? Vector3.zero : moving; } set { if (!kinematic) moving = value; } }
+        public Vector3 velocity { get { return moving; } set { if (!kinematic) moving = value; } }
         public bool isKinematic { get { return kinematic; } set { kinematic = value; if (value) moving = Vector3.zero; } }
         public bool useGravity = true;
-        public void AddForce(Vector3 force) { if (!isKinematic) velocity = velocity + force * Time.fixedDeltaTimeForForce; }
+        public void AddForce(Vector3 force) { velocity = velocity + force * Time.fixedDeltaTimeForForce; }
     }
 
     /// <summary>A box around the transform's position: size in the object's own units.</summary>
