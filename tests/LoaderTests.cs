@@ -20,7 +20,7 @@ public class LoaderTests
                 if (shown.Count == 0 || shown[shown.Count - 1] != sprite) shown.Add(sprite);
             }
             Assert.Equal(new[] { "LoadingDark", "LoadingLogo", "LoadingDark", "LoadingLogo", "LoadingDark", "LoadingLogo", "LoadingDark", "LoadingLogo" }, shown);
-            Assert.Contains(run.Reports, r => r.Value == "sound electricity plays at volume 0.5");
+            Assert.Contains(run.Reports, r => r.Value == "sound electricity plays at volume 0.5, looping");
             Assert.InRange(run.TimeOf("level \"SaveBetsy\""), 2.3f, 2.35f);
         }
     }
@@ -31,7 +31,7 @@ public class LoaderTests
         using (Run run = new Run("f\tSoundFXVolume\t1").Start(false))
         {
             run.Game.Wait(1);
-            Assert.Contains(run.Reports, r => r.Value == "sound electricity plays at volume 0.25");
+            Assert.Contains(run.Reports, r => r.Value == "sound electricity plays at volume 0.25, looping");
         }
     }
 

@@ -23,7 +23,7 @@ public class AppLoader : MonoBehaviour {
     IEnumerator flashLoading() {
         LoadingTexture.sprite = LoadingDark;
         yield return new WaitForSeconds(0.2f);
-        // Must be set before playAudioClip, which takes the source's volume from this field.
+        // Must be set before playAudioClip, which is given this field as the volume.
         // Defaults to 0.5 when nothing was saved.
         SoundFXVolume = PlayerPrefs.GetFloat("SoundFXVolume", 0.5f);
         // Only an exact saved value of 1 is lowered, to 0.25; a saved 0.9 plays at 0.9.
@@ -50,14 +50,16 @@ public class AppLoader : MonoBehaviour {
     }
 
     private void playAudioClip(AudioClip clip, Vector3 position, float volume, bool loop, float killTime) {
-        // The source is created once and reused, so later calls only restart the clip.
+        // The source is created once and reused, so later calls only restart the clip. It is
+        // removed killTime seconds after it is made.
         if (!electricityAudioSource) {
             GameObject container = new GameObject("electricityAudioSource");
             container.transform.position = transform.position;
             electricityAudioSource = container.AddComponent<AudioSource>() as AudioSource;
-            electricityAudioSource.clip = electricityAudio;
-            electricityAudioSource.loop = false;
-            electricityAudioSource.volume = SoundFXVolume;
+            electricityAudioSource.clip = clip;
+            electricityAudioSource.loop = loop;
+            electricityAudioSource.volume = volume;
+            Destroy(container, killTime);
         }
         electricityAudioSource.Play();
 
