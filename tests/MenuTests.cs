@@ -67,9 +67,13 @@ public class MenuTests
             run.Do("tap MainMenuButtonOptions", "wait 2");
             Assert.Contains("OptionsButtonScoreSubmitAuto [LocalizationMap frame 387], OptionsButtonScoresSubmitOff [LocalizationMap frame 386]", run.Screen);
             Assert.Contains("text OptionsNameEntry: Bessie the Boun", run.Screen);
-            run.Do("tap OptionsButtonSoundsOn", "wait 1");
+            // A second tap within the first one's colour flash: the button still gets its colour back.
+            GUITexture soundsOn = run.Find<GUITexture>("OptionsButtonSoundsOn");
+            float blue = soundsOn.color.b;
+            run.Do("tap OptionsButtonSoundsOn", "tap OptionsButtonSoundsOn", "wait 2");
             Assert.Contains("OptionsButtonSoundsOn [LocalizationMap frame 385], OptionsButtonSoundsOff [LocalizationMap frame 388]", run.Screen);
             Assert.Equal("1", run.Saved("SoundFXVolume"));
+            Assert.Equal(blue, soundsOn.color.b);
         }
     }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
@@ -49,7 +50,7 @@ public class PlayTests
         {
             PlayerScript cow = Player(run);
             GameController gc = GC(run);
-            run.Put(kind, -0.5f);
+            MonoBehaviour item = run.Put(kind, -0.5f);
             Assert.Contains(run.Game.DescribeScene().Split(", "), art => art.StartsWith(kind, StringComparison.OrdinalIgnoreCase));
             run.Game.Wait(0.3f);
             switch (kind)
@@ -57,7 +58,15 @@ public class PlayTests
                 case "Spring": Assert.Equal(1, gc.SBTotalSprings); break;
                 case "PogoStick": Assert.True(cow.hasPogoStick); Assert.Equal(1, gc.SBTotalPogoSticks); break;
                 case "Wings": Assert.True(cow.hasCowWings); Assert.Equal(1, gc.SBTotalWings); break;
-                case "Helicopter": Assert.True(cow.hasAHelicopter); Assert.Equal(1, gc.SBTotalHelicopters); break;
+                case "Helicopter":
+                    Assert.True(cow.hasAHelicopter); Assert.Equal(1, gc.SBTotalHelicopters);
+                    // Once the cow lets go, the helicopter flies off and goes back to the pool's place.
+                    HelicopterScript heli = (HelicopterScript)item;
+                    run.Game.Wait(6);
+                    Assert.False(cow.hasAHelicopter);
+                    Assert.True(heli.HelicopterIsAvailable);
+                    Assert.Equal(heli.holdHelicopterStartPos, heli.myTransform.position);
+                    break;
                 case "Haystack": Assert.True(cow.hasHaystack && cow.isProtected); Assert.Equal(1, gc.SBTotalHaystacks); break;
                 case "HorseCostume": Assert.True(cow.hasHorseCostume && cow.isProtected); Assert.Equal(1, gc.SBTotalHorseCostumes); break;
             }
@@ -128,6 +137,7 @@ public class PlayTests
         using (Run run = new Run().PlayGame())
         {
             GameController gc = GC(run);
+            int printed = run.Game.Printed.Count;
             run.Put(kind, 0);
             Assert.Contains(run.Game.DescribeScene().Split(", "), art => art.StartsWith(kind, StringComparison.OrdinalIgnoreCase));
             run.Game.Wait(0.5f);
@@ -135,6 +145,11 @@ public class PlayTests
             Assert.False(Player(run).isActive);
             run.Game.Wait(12);
             Assert.Equal("GMGameOver", run.Mode);
+            // The screen fades to dark and holds there before the game-over screen.
+            var shown = run.Game.Printed.Skip(printed).Where(l => l.Contains("mode: GMSaveBetsy"))
+                .Select(l => new { time = float.Parse(Regex.Match(l, @"\[([\d.]+)s\]").Groups[1].Value, CultureInfo.InvariantCulture), dark = l.Contains("DarkBackgroundTexture") }).ToList();
+            float dark = shown.First(s => s.dark).time;
+            Assert.True(shown.First(s => s.time > dark && !s.dark).time - dark > 2, "the screen stays dark for over 2 s");
         }
     }
 
@@ -238,6 +253,7 @@ public class PlayScreensTests
         {
             // The game ends while the cow moves sideways; the next game's cow must not keep that.
             float startX = run.Find<Transform>("Player").position.x;
+            Rect play = run.Find<GUITexture>("MainMenuButtonPlay").pixelInset;
             run.Do("tilt 0.6", "wait 1");
             run.EndGame();
             run.Do("tilt 0");
@@ -259,6 +275,7 @@ public class PlayScreensTests
             run.Do("tap GameOverButtonMenu", "wait 4");
             Assert.Equal("GMMainMenu", run.Mode);
             Assert.Contains("text MainMenuTimesLeftText: 8 plays left", run.Screen);
+            Assert.Equal(play, run.Find<GUITexture>("MainMenuButtonPlay").pixelInset);
         }
     }
 

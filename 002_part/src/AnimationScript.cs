@@ -85,9 +85,9 @@ public class AnimationScript : MonoBehaviour{
         }
         runningAnimation = true;
         while (runningAnimation == true){
-            // The loop restarts from randStartFrame each pass, so looping resumes there rather
-            // than at entry 0.
-            for(i=randStartFrame; i < totalFrames; i++){
+            // randStartFrame is a frame number; the loop restarts from its place in the list each
+            // pass, so looping resumes there rather than at entry 0.
+            for(i=System.Array.IndexOf(animArray, randStartFrame.ToString()); i < totalFrames; i++){
                     showingFrame = textureLocArray[int.Parse(animArray[i])-1];
                     myRenderer.material.mainTextureOffset = textureLocArray[int.Parse(animArray[i])-1];
 

@@ -47,7 +47,8 @@ public class ButcherScript : MonoBehaviour{
             return;
         }
 
-	    hasTriggered = false;
+	    if (other.transform.name == "Player")
+	        hasTriggered = false;
 		checkForCollision(other);
 		
 	}
@@ -143,8 +144,7 @@ public class ButcherScript : MonoBehaviour{
 
     }
     public virtual void setStartPos(Vector3 startPos){
-        // The startPos argument is ignored; the current position is stored as the reset point.
-        holdButcherStartPos = myTransform.position;
+        holdButcherStartPos = startPos;
 
     }
 	/// <summary>

@@ -53,9 +53,10 @@ public class ElectricFenceScript : MonoBehaviour {
 		if(!playerScript.canCollide){
 			return;
 		}
-		// A fresh entry clears the guard so that every new contact is checked once, even if an
-		// earlier exit was missed.
-		hasTriggered = false;
+		// A fresh entry of the player clears the guard so that every new contact is checked once,
+		// even if an earlier exit was missed.
+		if (other.transform.name == "Player")
+			hasTriggered = false;
 		checkForCollision(other);
 	}
 	
@@ -123,8 +124,8 @@ public class ElectricFenceScript : MonoBehaviour {
 				other.transform.position = new Vector3(99.0f, 99.0f, 99.0f);				
 				GameObject curGameObject = other.gameObject;
 				Destroy(curGameObject, 3);	
+				shotScript.cowPieDrips(false);
 			}
-			shotScript.cowPieDrips(false);
 		}
 	}
 
@@ -154,7 +155,7 @@ public class ElectricFenceScript : MonoBehaviour {
 	/// after the fence has been positioned.
 	/// </summary>
 	public void setStartPos(Vector3 startPos){
-		holdElectricFenceStartPos = myTransform.position; // this is for when ElectricFence is movable
+		holdElectricFenceStartPos = startPos; // this is for when ElectricFence is movable
 	}
 	
 	/// <summary>

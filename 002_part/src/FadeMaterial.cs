@@ -87,24 +87,24 @@ public class FadeMaterial : MonoBehaviour {
 	public void fade(){
 		float alphaSetting = 0;
 		if(fadeOut){
-			// Steps are not clamped, so alpha can go past minAlpha, for example to below zero,
-			// before this check ends the fade.
+			// The last step is clamped, so alpha stops at minAlpha.
 			if(transform.GetComponent<Renderer>().material.color.a > minAlpha){								
-				alphaSetting = transform.GetComponent<Renderer>().material.color.a + fadeStep;									
+				alphaSetting = Mathf.Clamp(transform.GetComponent<Renderer>().material.color.a + fadeStep, minAlpha, maxAlpha);									
 				float tempAlphaSetting = alphaSetting;
 				Color tempColor = transform.GetComponent<Renderer>().material.color; // This line and the following seemed to be necessary to return the correct Color structure to set theAlpha value in the base GUITexture Color structure
 				tempColor.a = tempAlphaSetting;
 				transform.GetComponent<Renderer>().material.color = tempColor;
 			}else{
 				fadeCompleted = true;
-				// Disabled at the end of fade-out. startFade re-enables it.
-				transform.GetComponent<Renderer>().enabled = false; // this gets rid of the black line the floats over the edges of the ScrewDriverOnSkyBox (won't be necessary for the electrical test stand, where the Door will come down- if it's a problem, just do this when you pick up tools
+				// Disabled at the end of a fade-out to nothing; a partial target alpha stays shown.
+				// startFade re-enables it.
+				if(minAlpha <= 0) transform.GetComponent<Renderer>().enabled = false; // this gets rid of the black line the floats over the edges of the ScrewDriverOnSkyBox (won't be necessary for the electrical test stand, where the Door will come down- if it's a problem, just do this when you pick up tools
 			}
 						
 		}else{			
 			if(transform.GetComponent<Renderer>().material.color.a < maxAlpha){
 								
-				alphaSetting = transform.GetComponent<Renderer>().material.color.a + fadeStep;
+				alphaSetting = Mathf.Clamp(transform.GetComponent<Renderer>().material.color.a + fadeStep, minAlpha, maxAlpha);
 				float tempAlphaSetting = alphaSetting;
 				Color tempColor = transform.GetComponent<Renderer>().material.color; // This line and the following seemed to be necessary to return the correct Color structure to set theAlpha value in the base GUITexture Color structure
 				tempColor.a = tempAlphaSetting;

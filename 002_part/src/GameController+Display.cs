@@ -376,11 +376,9 @@ public partial class GameController : MonoBehaviour
 						ObjectCtr = 0;
 					}
 				}
-				// Moves on by one record width. The reset to 0 fires only when the index passes
-				// the array length, so a value equal to the length is left as it is for the next
-				// pass.
+				// Moves on by one record width, and back to 0 once past the last record.
 				CurObjSub = (int)(CurObjSub + MyGOSubscripts);
-				if (CurObjSub > ObjAry.Length) {
+				if (CurObjSub >= ObjAry.Length) {
 					CurObjSub = 0;
 				}
 			}

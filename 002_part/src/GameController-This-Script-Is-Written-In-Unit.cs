@@ -437,6 +437,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
 		ThePlayerScript.activatePlayer(false, false);
 		yield return new UnityEngine.WaitForSeconds(2.5f);
 		StartCoroutine_Auto(stopMeatFactory(true));
+		StartCoroutine_Auto(fadeToGameOver());
 		gameIsOver(false);
 		yield return new UnityEngine.WaitForSeconds(2);
 		// The carcass is reset 2 seconds after game over, once the screen has faded.

@@ -254,8 +254,11 @@ public partial class GameController : MonoBehaviour
         // so the check works while timeScale is changed.
         if (LastClickTime + 0.1f <= Time.realtimeSinceStartup)
         {
+            LastClickTime = Time.realtimeSinceStartup;
             playAudioClip(ButtonClickAudio, Vector3.zero, SoundFXVolume, false);
-            if (changeColor)
+            // A button still flashing from an earlier click has no blue to save; that click puts
+            // its blue back.
+            if (changeColor && textureToChange.color.b != 0)
             {
                 // Only the blue channel is removed and later put back, so the other channels keep
                 // any changes made during the flash.
@@ -265,14 +268,13 @@ public partial class GameController : MonoBehaviour
                 textureToChange.color = flashColor;
 
                 // WaitForSeconds follows Time.timeScale, so the flash lasts 1.5 s of scaled game
-                // time. LastClickTime is only stamped after this wait.
+                // time.
                 yield return new WaitForSeconds(1.5f);
 
                 Color restoredColor = textureToChange.color;
                 restoredColor.b = holdBlue;
                 textureToChange.color = restoredColor;
             }
-            LastClickTime = Time.realtimeSinceStartup;
         }
     }
 

@@ -297,8 +297,9 @@ public partial class GameController : MonoBehaviour
 			yield return new WaitForSeconds(2.5f);
 			StartCoroutine(stopMeatFactory(true));	
 			
-			// This death path never starts fadeToGameOver; it goes to gameIsOver 5.3 s after the
-			// shaking ends.
+			// The fade to game over starts, as on every other death path, 2.5 s after the shaking
+			// ends.
+			StartCoroutine(fadeToGameOver());
 			gameIsOver(false);
 			yield return new WaitForSeconds(2);
 			
@@ -398,13 +399,12 @@ public partial class GameController : MonoBehaviour
 	IEnumerator moveCursorToButton() {
 		float step = 300;
 		float transition = DarkBackgroundTransform.localPosition.x;
-		// The loop walks on when the starting x is positive, but it reads x and writes z, so after
-		// the first frame it keeps adding to the z value it set; at 300 units per second it leaves
-		// a start of -150 after about half a second.
+		// The x slides right at 300 units per second until it passes 0, so a start of -150 takes
+		// about half a second.
 		while(transition <= 0)
 		{
 			transition += step * Time.deltaTime;
-			DarkBackgroundTransform.localPosition = new Vector3(0,0,transition);
+			DarkBackgroundTransform.localPosition = new Vector3(transition,0,0);
 			yield return null;
 		}
 		

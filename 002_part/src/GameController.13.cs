@@ -47,15 +47,14 @@ public partial class GameController : MonoBehaviour
 					case 0:
 						this.qt = UnityEngine.Random.Range(2, 6);
 						return this.waitWhileOnMainMenu();
-					// Reached after each wait on the main menu. flamingGrill is set before the
-					// mode check, so if the menu was left during the wait the flag stays true when
-					// the loop stops.
+					// Reached after each wait on the main menu. flamingGrill is set after the mode
+					// check, so leaving the menu during the wait leaves it clear.
 					case 2:
-						this.qv.flamingGrill = true;
 						if ( this.qv.CurrentGameMode != this.qv.GMMainMenu )
 						{
 							return this.waitWhileOnMainMenu();
 						}
+						this.qv.flamingGrill = true;
 						this.qv.MainMenuFlames.GetComponent<ParticleEmitter>().emit = true;
 						this.qv.playAudioClip(this.qv.GrillPuff, new Vector3(0, 0, 0), this.qv.SoundFXVolume, false);
 						return this.Yield(3, new WaitForSeconds(0.2f));

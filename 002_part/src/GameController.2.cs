@@ -785,9 +785,13 @@ public partial class GameController : MonoBehaviour
 		// Clicks closer than 0.1 s in real time are ignored, independent of timeScale.
 		if(LastClickTime + 0.1f <= Time.realtimeSinceStartup)
 		{
+			// The debounce window counts from this accepted click.
+			LastClickTime = Time.realtimeSinceStartup;
 			playAudioClip(ButtonClickAudio, Vector3.zero, SoundFXVolume, false);
 
-			if(changeColor)
+			// A button still flashing from an earlier click has no blue to save; that click
+			// puts its blue back.
+			if(changeColor && textureToChange.color.b != 0)
 			{
 				float HoldButtonColor = textureToChange.color.b;
 				Color buttonColor = textureToChange.color;
@@ -800,11 +804,6 @@ public partial class GameController : MonoBehaviour
 				buttonColor.b = HoldButtonColor;
 				textureToChange.color = buttonColor;
 			}
-
-
-			// With changeColor, this is set only after the colour is restored, so the debounce
-			// window counts from the end of the highlight.
-			LastClickTime = Time.realtimeSinceStartup;
 		}
 	}
 }

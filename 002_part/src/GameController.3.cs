@@ -334,14 +334,16 @@ public partial class GameController : MonoBehaviour
         for (int i = 0; i < array.Length; i = i + 1) {
             dump = dump + "|" + array [i];
             ctr = ctr + 1;
-            // A row is logged every lineFeed values. Values left over after the last full row are
-            // never logged, and a lineFeed of 0 or less never logs at all.
+            // A row is logged every lineFeed values. Values left over after the last full row, or
+            // all of them for a lineFeed of 0 or less, are logged after the loop.
             if (ctr == lineFeed) {
                 Debug.Log (dump);
                 dump = string.Empty;
                 ctr = 0;
             }
         }
+        if (ctr > 0)
+            Debug.Log (dump);
     }
 
     //-------------------------------------------------
@@ -435,9 +437,9 @@ public partial class GameController : MonoBehaviour
         while (CurrentGameMode == GMMainMenu) {
             yield return new WaitForSeconds (ranTime);
 
-            flamingGrill = true;
             // The mode is re-checked after the wait, because play may have started while waiting.
             if (CurrentGameMode == GMMainMenu) {
+                flamingGrill = true;
                 MainMenuFlames.GetComponent< ParticleEmitter > ().emit = true;
                 playAudioClip (GrillPuff, new Vector3 (0, 0, 0), SoundFXVolume, false);
                 yield return new WaitForSeconds (0.2f);
@@ -700,10 +702,8 @@ public partial class GameController : MonoBehaviour
     
         // This converts seconds to minutes. For example, a 90-second game adds 1.5.
         float timeInSec =(Time.realtimeSinceStartup - GameStartedTime) / 60;
+        // The running total keeps its fraction; the statistics screen rounds it up.
         SBTotalMinutesPlayed += timeInSec;
-        // The running total is rounded up after every game, so each game adds at least a full
-        // minute when the total has a fraction. For example, 10 becomes 11.5, which becomes 12.
-        SBTotalMinutesPlayed = Mathf.CeilToInt(SBTotalMinutesPlayed);
         //	Longest Time Played
         //	-------------------
         if (Time.realtimeSinceStartup - GameStartedTime > SBLongestTimePlayed)

@@ -383,6 +383,8 @@ public partial class GameController : MonoBehaviour
                                     rowAdjust = (int) (hazardLevelOrderArray3[(int) hazLevCtr3] + 10);
 
                                 }
+                                // The layout is the one the band's order table gives (1-based).
+                                randomLevelNo = rowAdjust + 1;
                             }
 
 
@@ -426,6 +428,7 @@ public partial class GameController : MonoBehaviour
                                     rowAdjust = (int) (platformLevelOrderArray3[(int) platLevCtr3] + 10);
 
                                 }
+                                randomLevelNo = rowAdjust + 1;
                             }
 
                             noLoopCtr = 0;

@@ -370,10 +370,10 @@ public partial class GameController : UnityEngine.MonoBehaviour
                             objectRemoved = true;
                         }
                     }
-                    if (!(((System.Array)CurGOArray).Length - 1 >= arrayPos + colSub + MyGOSubscripts))
+                    if (objectRemoved)
                     {
-                        // Sets every subscript of the cell to -1, which marks the whole cell
-                        // empty, not just its type.
+                        // Sets every subscript of the freed cell to -1, which marks the whole
+                        // cell empty, not just its type.
                         for (j = 0; j < MyGOSubscripts; j++)
                         {
                             CurGOArray[(int)(arrayPos + colSub + j)] = -1;

@@ -224,10 +224,10 @@ public partial class GameController : MonoBehaviour
 			added = false;
 			while(added == false)
 			{
-				// The float Range excludes its maximum, and the (int) cast truncates, so the
-				// subscript lies in 0..levelTypesForArray-1. levelTypesToDisplayArray must have at
-				// least that many entries. Any entries past that count stay -1.
-				randomSubscriptSelect = Random.Range(0f, levelTypesForArray);
+				// The int Range excludes its maximum, so the subscript lies in
+				// 0..levelTypesForArray-1. levelTypesToDisplayArray must have at least that many
+				// entries. Any entries past that count stay -1.
+				randomSubscriptSelect = Random.Range(0, (int)levelTypesForArray);
 				if(levelTypesToDisplayArray[(int)randomSubscriptSelect] == -1)
 				{
 					// Each entry of levelTypes is placed once at a random free slot. Repeated

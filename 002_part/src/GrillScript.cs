@@ -30,9 +30,10 @@ public class GrillScript : MonoBehaviour {
 	public virtual void  OnTriggerEnter ( Collider other  ){
 		if(!playerScript.canCollide)
 			return;
-		// Entry clears the latch so a new contact is always checked; Stay only retries until a hit
-		// has been handled.
-		hasTriggered = false;
+		// The player's entry clears the latch so a new contact is always checked; Stay only
+		// retries until a hit has been handled.
+		if (other.transform.name == "Player")
+			hasTriggered = false;
 		checkForCollision(other);
 	}
 	

@@ -39,7 +39,8 @@ public class GrinderScript : MonoBehaviour {
 	public virtual void  OnTriggerEnter ( Collider other  ){
 		if(!playerScript.canCollide)
 			return;
-		hasTriggered = false;
+		if (other.transform.name == "Player")
+			hasTriggered = false;
 		checkForCollision(other);
 	}
 	
@@ -99,8 +100,8 @@ public class GrinderScript : MonoBehaviour {
 			other.transform.position = new Vector3(99, 99, 99);
 			Object curGameObject = other.gameObject;
 			Destroy(curGameObject, 3);
+			shotScript.cowPieDrips(false);
 		}
-		shotScript.cowPieDrips(false);
 	}
 	
 	public virtual void  setIsMovable ( float objectMoveAxis , float minPos , float maxPos , float startDir , float objSpeed  ){

@@ -124,7 +124,7 @@ public class HelicopterScript : UnityEngine.MonoBehaviour
 	}
 	public virtual void setStartPos(UnityEngine.Vector3 startPos)
 	{
-		holdHelicopterStartPos = this.myTransform.position;
+		holdHelicopterStartPos = startPos;
 	}
 	public virtual void HelicopterPlayer(UnityEngine.Collider other)
 	{
@@ -158,8 +158,8 @@ public class HelicopterScript : UnityEngine.MonoBehaviour
 		if (isObjectAvailable)
 		{
 			// The position is put back only when an audio source has been stored, that is after at
-			// least one grab.
-			if (myAudioSrc)
+			// least one grab; the source itself may be destroyed by then.
+			if (!object.ReferenceEquals(myAudioSrc, null))
 			{
 				this.myTransform.position = holdHelicopterStartPos;
 			}

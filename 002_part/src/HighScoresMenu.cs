@@ -611,7 +611,7 @@ public class HighScoresMenu : UnityEngine.MonoBehaviour
 		myText2 += "\r\n";
 		myText2 += GameControllerScript.SBTotalOverallBounces;
 		myText2 += "\r\n";
-		myText2 += GameControllerScript.SBTotalMinutesPlayed;
+		myText2 += UnityEngine.Mathf.CeilToInt(GameControllerScript.SBTotalMinutesPlayed);
 		myText2 += "\r\n";
 		myText2 += GameControllerScript.SBTotalCowPies;
 		myText2 += "\r\n";

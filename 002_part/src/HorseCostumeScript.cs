@@ -74,7 +74,7 @@ public class HorseCostumeScript : MonoBehaviour {
 	//get initial pos of the horse costume
 	//used in level manager
 	public virtual void setStartPos (Vector3 startPos){
-		holdHorseCostumeStartPos = myTransform.position;
+		holdHorseCostumeStartPos = startPos;
 	}
 
 	//Horse Costume pick up method

@@ -48,10 +48,11 @@ public class MeatFactoryScript : UnityEngine.MonoBehaviour
     public virtual void OnTriggerEnter(UnityEngine.Collider other)
     {
         // Contact is ignored while the player cannot collide or is protected. Clearing
-        // hasTriggered lets every new entry count as a fresh hit.
+        // hasTriggered lets every new entry of the player count as a fresh hit.
         if (!playerScript.canCollide || playerScript.isProtected)
             return;
-        this.hasTriggered = false;
+        if (other.transform.name == "Player")
+            this.hasTriggered = false;
         this.checkForCollision(other);
     }
 
@@ -128,7 +129,7 @@ public class MeatFactoryScript : UnityEngine.MonoBehaviour
 
     public virtual void setStartPos(UnityEngine.Vector3 startPos)
     {
-        this.holdMeatFactoryStartPos = this.myTransform.position;
+        this.holdMeatFactoryStartPos = startPos;
     }
 
     public virtual void setMeatFactoryMaterial(string matName)

@@ -33,8 +33,8 @@ public class MoveCamera : MonoBehaviour {
 
 		finishPosition = startPosition;
 
-		moveStepX = (myTransform.position.x - destPosition.x)/50;
-		moveStepY = (myTransform.position.y - destPosition.y)/50;
+		moveStepX = (startPosition.x - destPosition.x)/50;
+		moveStepY = (startPosition.y - destPosition.y)/50;
 		// The zoom step is measured from startPosition.z, the camera's position z taken in Start,
 		// and not from the current orthographicSize.
 		moveStepZ = (startPosition.z - destPosition.z)/50;
@@ -53,8 +53,8 @@ public class MoveCamera : MonoBehaviour {
 		destPosition = destPos;
 		finishPosition = destPos;
 
-		// Negated so that each step moves toward destPos. moveBack uses the same difference
-		// unnegated to head away from it.
+		// Negated so that each step moves toward destPos. moveBack steps by the gap from
+		// startPosition to destPosition to head back from it.
 		moveStepX = -((myTransform.position.x - destPosition.x)/50);
 		moveStepY = -((myTransform.position.y - destPosition.y)/50);
 		moveStepZ = -((startPosition.z - destPosition.z)/50);

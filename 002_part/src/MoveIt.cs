@@ -98,8 +98,13 @@ public class MoveIt : MonoBehaviour {
 		// With the default moveSpeed of 5 the step is 0.02 units per frame, so the rate depends on
 		// frame rate.
 		moveStep = 0.004f * moveSpeed;
-		if (movingLeft)
+		// Moving left heads for startPosition first, as startMovingObject does for a negative
+		// direction.
+		if (movingLeft) {
 			moveStep = -moveStep;
+			finishPosition = startPosition;
+			movingToDestPos = false;
+		}
 		movingDir = 1; // left/right
 		Vector3 pos = myTransform.position;
 		// Depth is taken from the finish position once at start and is not changed during the

@@ -217,7 +217,7 @@ public class PlatformScript : MonoBehaviour
 
 	public virtual void setStartPos ( Vector3 startPos  )
 	{
-		holdPlatformStartPos = myTransform.position;
+		holdPlatformStartPos = startPos;
 	}
 
 	/// <summary>

@@ -60,7 +60,7 @@ public class PogoStickScript : MonoBehaviour {
 	/// </summary>
 	public virtual void setStartPos ( Vector3 startPos  )
 	{
-		holdPogoStickStartPos = myTransform.position;
+		holdPogoStickStartPos = startPos;
 	}
 	
 	public virtual void pogoStickPlayer ( Collider other  )

@@ -25,9 +25,9 @@ public class ShotScript : MonoBehaviour {
 		// Forces the target above the origin plane so the shot always aims upward.
 		targetPos.y = Mathf.Abs(targetPos.y);
 		moveDir = (targetPos - myTransform.position).normalized;
-		// Replaces the aim point with a point 10 units along the direction from the world origin,
+		// Replaces the aim point with a point 10 units along the direction from the shot's start,
 		// which becomes the stop check.
-		targetPos = moveDir * 10;
+		targetPos = myTransform.position + moveDir * 10;
 		// Starting step is half a unit per frame, reduced by 1/20 each frame below.
 		moveStep = moveDir / 2;
 		firingShot = true;

@@ -68,8 +68,8 @@ public class SmoothFollow : MonoBehaviour {
 	float cameraOrthographicSize;
 	
 	// DEFAULT SET WHEN SCREEN IS 480X320
-   	public float screenWidth = 480;
-    public float screenHeight = 320;
+   	public float screenWidth = 320;
+    public float screenHeight = 480;
 	
 	// VAR TO CONTROL HOW OFTEN WE MOVE CLOUDS
 	public float moveCtr;
@@ -330,9 +330,9 @@ public class SmoothFollow : MonoBehaviour {
 		// SOLVES SCREEN TYPES, NORMAL - WIDE
 		// KINDLE - SMALL
 		float wHeight =  (.667f - screenWidth / screenHeight) * 10;
-		// The size grows from the Awake value as the aspect ratio narrows. For example, at 480x320
-		// the ratio is 1.5, so wHeight is (.667 - 1.5) * 10, about -8.33. Screen size must be set
-		// before this call, and a screenHeight of 0 divides by zero.
+		// The size grows from the Awake value as the aspect ratio narrows. For example, at 320x480
+		// the ratio is .667, so wHeight is 0, and at 640x1136 about 1.04. A screenHeight of 0
+		// divides by zero.
 		GetComponent<Camera>().orthographicSize = cameraOrthographicSize + wHeight; 
 	
 		// GENERAL CAMERA RESET

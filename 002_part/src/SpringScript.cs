@@ -49,7 +49,7 @@ public class SpringScript : MonoBehaviour {
 	/// </summary>
 	public virtual void setStartPos ( Vector3 startPos  )
 	{
-		holdSpringStartPos = myTransform.position;
+		holdSpringStartPos = startPos;
 	}
 
 	/// <summary>

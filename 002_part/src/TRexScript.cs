@@ -36,7 +36,8 @@ public class TRexScript : MonoBehaviour{
         if (!playerScript.canCollide){
             return;
         }
-	    hasTriggered = false;
+	    if (other.transform.name == "Player")
+	        hasTriggered = false;
 		checkForCollision(other);
 	}
 	public virtual void OnTriggerStay(Collider other){
@@ -119,8 +120,7 @@ public class TRexScript : MonoBehaviour{
         StartCoroutine(GameControllerScript.cowHitTRex(this, myTransform.position));
     }
     public virtual void setStartPos(Vector3 startPos){
-        // The startPos argument is ignored; the current position is stored as the reset point.
-        holdTRexStartPos = myTransform.position;
+        holdTRexStartPos = startPos;
     }
 	/// <summary>
 	/// rowNo and colNo are not used. Passing true parks the T-Rex at its stored start; passing

@@ -112,8 +112,7 @@ public class TornadoScript : MonoBehaviour{
         StartCoroutine(GameControllerScript.cowHitTornado(this, myTransform.position));
     }
     public virtual void setStartPos(Vector3 startPos){
-        // The startPos argument is ignored; the current position is stored as the reset point.
-        holdTornadoStartPos = myTransform.position;
+        holdTornadoStartPos = startPos;
     }
 	/// <summary>
 	/// rowNo and colNo are not used. Passing true parks the tornado at its stored start; passing

@@ -54,7 +54,7 @@ public class WingsScript : MonoBehaviour {
 	/// </summary>
 	public virtual void setStartPos ( Vector3 startPos  )
 	{
-		holdWingsStartPos = myTransform.position;
+		holdWingsStartPos = startPos;
 	}
 
 	public virtual void wingsPlayer ( Collider other  )
