@@ -1,6 +1,6 @@
 // The scenes of the build, made in code from the project's own classes as the editor would hold
 // them. Art is blank: sprites, textures and clips are named placeholders.
-extern alias part001;
+extern alias loader;
 using UnityEngine;
 
 public static class Scenes
@@ -10,7 +10,7 @@ public static class Scenes
     {
         GameObject go = new GameObject("AppLoader");
         UnityEngine.UI.Image image = new GameObject("LoadingTexture").AddComponent<UnityEngine.UI.Image>();
-        part001::AppLoader loader = go.AddComponent<part001::AppLoader>();
+        loader::AppLoader loader = go.AddComponent<loader::AppLoader>();
         loader.LoadingTexture = image;
         loader.LoadingLogo = new Sprite { name = "LoadingLogo" };
         loader.LoadingDark = new Sprite { name = "LoadingDark" };

@@ -1,4 +1,4 @@
-extern alias part001;
+extern alias loader;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
