@@ -9,32 +9,32 @@ using Boo.Lang;
 public partial class GameController : MonoBehaviour
 {
 	[Serializable]
-	internal sealed partial class cp : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed partial class FlameGrillGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal GameController controller;
 
-		public cp(GameController self_)
+		public FlameGrillGenerator(GameController self_)
 		{
 			this.controller = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new GameController.cp.cq(this.controller);
+			return new GameController.FlameGrillGenerator.Enumerator(this.controller);
 		}
 
 		[Serializable]
-		internal sealed partial class cq : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
-			internal float qt;
+			internal float waitTime;
 
-			internal Vector3 qu;
+			internal Vector3 cowPiePosition;
 
-			internal GameController qv;
+			internal GameController controller;
 
-			public cq(GameController self_)
+			public Enumerator(GameController self_)
 			{
-				this.qv = self_;
+				this.controller = self_;
 			}
 
 			public override bool MoveNext()
@@ -45,43 +45,43 @@ public partial class GameController : MonoBehaviour
 					// grill flames is 2 to 5 seconds; every later cycle rolls its own wait in
 					// state 8.
 					case 0:
-						this.qt = UnityEngine.Random.Range(2, 6);
+						this.waitTime = UnityEngine.Random.Range(2, 6);
 						return this.waitWhileOnMainMenu();
 					// Reached after each wait on the main menu. flamingGrill is set after the mode
 					// check, so leaving the menu during the wait leaves it clear.
 					case 2:
-						if ( this.qv.CurrentGameMode != this.qv.GMMainMenu )
+						if ( this.controller.CurrentGameMode != this.controller.GMMainMenu )
 						{
 							return this.waitWhileOnMainMenu();
 						}
-						this.qv.flamingGrill = true;
-						this.qv.MainMenuFlames.GetComponent<ParticleEmitter>().emit = true;
-						this.qv.playAudioClip(this.qv.GrillPuff, new Vector3(0, 0, 0), this.qv.SoundFXVolume, false);
+						this.controller.flamingGrill = true;
+						this.controller.MainMenuFlames.GetComponent<ParticleEmitter>().emit = true;
+						this.controller.playAudioClip(this.controller.GrillPuff, new Vector3(0, 0, 0), this.controller.SoundFXVolume, false);
 						return this.Yield(3, new WaitForSeconds(0.2f));
 					case 3:
-						this.qv.MainMenuCowEyes.GetComponent<Renderer>().material = this.qv.MainMenuCowEyes2;
+						this.controller.MainMenuCowEyes.GetComponent<Renderer>().material = this.controller.MainMenuCowEyes2;
 						return this.Yield(4, new WaitForSeconds(0.2f));
 					case 4:
-						this.qv.MainMenuCowEyes.GetComponent<Renderer>().material = this.qv.MainMenuCowEyes3;
+						this.controller.MainMenuCowEyes.GetComponent<Renderer>().material = this.controller.MainMenuCowEyes3;
 						return this.Yield(5, new WaitForSeconds(0.2f));
 					case 5:
-						this.qv.MainMenuCowEyes.GetComponent<Renderer>().material = this.qv.MainMenuCowEyes4;
+						this.controller.MainMenuCowEyes.GetComponent<Renderer>().material = this.controller.MainMenuCowEyes4;
 						return this.Yield(6, new WaitForSeconds(0.5f));
 					case 6:
-						this.qu = new Vector3(-0.8f, 0.5f, 0);
-						this.qv.releaseCowPie(true, this.qu);
+						this.cowPiePosition = new Vector3(-0.8f, 0.5f, 0);
+						this.controller.releaseCowPie(true, this.cowPiePosition);
 						// The integer overload of Random.Range excludes its upper bound, so this
 						// pause is either 1 or 2 seconds.
 						return this.Yield(7, new WaitForSeconds(UnityEngine.Random.Range(1, 3)));
 					case 7:
-						this.qv.MainMenuCowEyes.GetComponent<Renderer>().material = this.qv.MainMenuCowEyes1;
-						this.qv.MainMenuFlames.GetComponent<ParticleEmitter>().emit = false;
+						this.controller.MainMenuCowEyes.GetComponent<Renderer>().material = this.controller.MainMenuCowEyes1;
+						this.controller.MainMenuFlames.GetComponent<ParticleEmitter>().emit = false;
 						return this.Yield(8, new WaitForSeconds(0.5f));
 					case 8:
-						this.qv.flamingGrill = false;
+						this.controller.flamingGrill = false;
 						// The pause between flame cycles is a whole number from 5 to 19 seconds,
 						// because the integer overload excludes 20.
-						this.qt = UnityEngine.Random.Range(5, 20);
+						this.waitTime = UnityEngine.Random.Range(5, 20);
 						return this.waitWhileOnMainMenu();
 					default:
 						return false;
@@ -94,9 +94,9 @@ public partial class GameController : MonoBehaviour
 			/// </summary>
 			private bool waitWhileOnMainMenu()
 			{
-				if ( this.qv.CurrentGameMode == this.qv.GMMainMenu )
+				if ( this.controller.CurrentGameMode == this.controller.GMMainMenu )
 				{
-					return this.Yield(2, new WaitForSeconds(this.qt));
+					return this.Yield(2, new WaitForSeconds(this.waitTime));
 				}
 				this.YieldDefault(1);
 				return false;
@@ -109,7 +109,7 @@ public partial class GameController : MonoBehaviour
 	/// message shows at a time because of the FlashingMessage flag.
 	/// </summary>
 	[Serializable]
-	internal sealed class cr : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class FlashMessageGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal string message;
 
@@ -119,7 +119,7 @@ public partial class GameController : MonoBehaviour
 
 		internal GameController controller;
 
-		public cr(string message, string message2, bool messageIsFromBetsy, GameController self_)
+		public FlashMessageGenerator(string message, string message2, bool messageIsFromBetsy, GameController self_)
 		{
 			this.message = message;
 			this.message2 = message2;
@@ -129,11 +129,11 @@ public partial class GameController : MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new GameController.cr.cs(this.message,this.message2,this.messageIsFromBetsy,this.controller);
+			return new GameController.FlashMessageGenerator.Enumerator(this.message,this.message2,this.messageIsFromBetsy,this.controller);
 		}
 
 		[Serializable]
-		internal sealed class cs : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal float extraDelay;
 
@@ -145,7 +145,7 @@ public partial class GameController : MonoBehaviour
 
 			internal GameController controller;
 
-			public cs(string message, string message2, bool messageIsFromBetsy, GameController self_)
+			public Enumerator(string message, string message2, bool messageIsFromBetsy, GameController self_)
 			{
 				this.message = message;
 				this.message2 = message2;
@@ -336,7 +336,7 @@ public partial class GameController : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class ct : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class MonitorForHazardSoundPlayingGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal float objectType;
 
@@ -344,7 +344,7 @@ public partial class GameController : MonoBehaviour
 
 		internal GameController controller;
 
-		public ct(float objectType, float objectYPos, GameController self_)
+		public MonitorForHazardSoundPlayingGenerator(float objectType, float objectYPos, GameController self_)
 		{
 			this.objectType = objectType;
 			this.objectYPos = objectYPos;
@@ -353,11 +353,11 @@ public partial class GameController : MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new GameController.ct.cu(this.objectType,this.objectYPos,this.controller);
+			return new GameController.MonitorForHazardSoundPlayingGenerator.Enumerator(this.objectType,this.objectYPos,this.controller);
 		}
 
 		[Serializable]
-		internal sealed class cu : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal float currentType;
 
@@ -373,7 +373,7 @@ public partial class GameController : MonoBehaviour
 
 			internal GameController controller;
 
-			public cu(float objectType, float objectYPos, GameController self_)
+			public Enumerator(float objectType, float objectYPos, GameController self_)
 			{
 				this.objectType = objectType;
 				this.objectYPos = objectYPos;
@@ -481,13 +481,13 @@ public partial class GameController : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class cx : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class PauseGameGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal bool showPause;
 
 		internal GameController controller;
 
-		public cx(bool showPause, GameController self_)
+		public PauseGameGenerator(bool showPause, GameController self_)
 		{
 			this.showPause = showPause;
 			this.controller = self_;
@@ -495,17 +495,17 @@ public partial class GameController : MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new GameController.cx.cy(this.showPause,this.controller);
+			return new GameController.PauseGameGenerator.Enumerator(this.showPause,this.controller);
 		}
 
 		[Serializable]
-		internal sealed class cy : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal bool showPause;
 
 			internal GameController controller;
 
-			public cy(bool showPause, GameController self_)
+			public Enumerator(bool showPause, GameController self_)
 			{
 				this.showPause = showPause;
 				this.controller = self_;
@@ -628,28 +628,28 @@ public partial class GameController : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class dd : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class PlayButcherChopsGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal GameController controller;
 
-		public dd(GameController self_)
+		public PlayButcherChopsGenerator(GameController self_)
 		{
 			this.controller = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new GameController.dd.de(this.controller);
+			return new GameController.PlayButcherChopsGenerator.Enumerator(this.controller);
 		}
 
 		[Serializable]
-		internal sealed class de : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal AudioSource chopAudio;
 
 			internal GameController controller;
 
-			public de(GameController self_)
+			public Enumerator(GameController self_)
 			{
 				this.controller = self_;
 			}
@@ -675,28 +675,28 @@ public partial class GameController : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class df : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class PlayTRexChewsGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal GameController controller;
 
-		public df(GameController self_)
+		public PlayTRexChewsGenerator(GameController self_)
 		{
 			this.controller = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new GameController.df.dg(this.controller);
+			return new GameController.PlayTRexChewsGenerator.Enumerator(this.controller);
 		}
 
 		[Serializable]
-		internal sealed class dg : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal AudioSource chewAudio;
 
 			internal GameController controller;
 
-			public dg(GameController self_)
+			public Enumerator(GameController self_)
 			{
 				this.controller = self_;
 			}
@@ -721,28 +721,28 @@ public partial class GameController : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class dh : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class PlayTRexScreechGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal GameController controller;
 
-		public dh(GameController self_)
+		public PlayTRexScreechGenerator(GameController self_)
 		{
 			this.controller = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new GameController.dh.di(this.controller);
+			return new GameController.PlayTRexScreechGenerator.Enumerator(this.controller);
 		}
 
 		[Serializable]
-		internal sealed class di : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal AudioSource screechAudio;
 
 			internal GameController controller;
 
-			public di(GameController self_)
+			public Enumerator(GameController self_)
 			{
 				this.controller = self_;
 			}
@@ -767,26 +767,26 @@ public partial class GameController : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class dj : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class ResetHighScoresGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal GameController controller;
 
-		public dj(GameController self_)
+		public ResetHighScoresGenerator(GameController self_)
 		{
 			this.controller = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new GameController.dj.dk(this.controller);
+			return new GameController.ResetHighScoresGenerator.Enumerator(this.controller);
 		}
 
 		[Serializable]
-		internal sealed class dk : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal GameController controller;
 
-			public dk(GameController self_)
+			public Enumerator(GameController self_)
 			{
 				this.controller = self_;
 			}
@@ -844,34 +844,34 @@ public partial class GameController : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class dl : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed partial class SetupMainMenuGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
-		internal GameController sy;
+		internal GameController controller;
 
-		public dl(GameController self_)
+		public SetupMainMenuGenerator(GameController self_)
 		{
-			this.sy = self_;
+			this.controller = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new GameController.dl.dm(this.sy);
+			return new GameController.SetupMainMenuGenerator.Enumerator(this.controller);
 		}
 
 		[Serializable]
-		internal sealed partial class dm : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
-			internal string sz;
+			internal string languageCode;
 
-			internal int ta;
+			internal int menuX;
 
-			internal Vector3 tb;
+			internal Vector3 menuPosition;
 
-			internal GameController tc;
+			internal GameController controller;
 
-			public dm(GameController self_)
+			public Enumerator(GameController self_)
 			{
-				this.tc = self_;
+				this.controller = self_;
 			}
 		}
 	}

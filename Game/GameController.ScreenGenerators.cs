@@ -6,9 +6,9 @@ using Boo.Lang;
 
 public partial class GameController : MonoBehaviour
 {
-    internal sealed partial class dl : GenericGenerator<WaitForSeconds>
+    internal sealed partial class SetupMainMenuGenerator : GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class dm : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             /// <summary>
             /// Main-menu opening sequence run as a coroutine state machine: state 0 builds the
@@ -19,121 +19,121 @@ public partial class GameController : MonoBehaviour
                 switch (_state)
                 {
                 case 0:
-                    tc.loadPlayerPrefs();
-                    tc.PurchaseNoAdsText.gameObject.SetActive(true);
-                    tc.MainMenuMoreLivesText.gameObject.SetActive(true);
-                    tc.updatePlaysLeftText();
-                    tc.disableAds();
-                    tc.ScoringBackground.enabled = false;
-                    tc.MainCamera2.enabled = true;
-                    tc.enableFields(tc.MainMenuGroup, true);
+                    controller.loadPlayerPrefs();
+                    controller.PurchaseNoAdsText.gameObject.SetActive(true);
+                    controller.MainMenuMoreLivesText.gameObject.SetActive(true);
+                    controller.updatePlaysLeftText();
+                    controller.disableAds();
+                    controller.ScoringBackground.enabled = false;
+                    controller.MainCamera2.enabled = true;
+                    controller.enableFields(controller.MainMenuGroup, true);
                     // Only when a single language is enabled and it is Korean is the menu group
                     // snapped to x = 0; any other setup leaves the group where it is.
-                    if (tc.oneLanguageOnly && tc.CurrentLanguageCode == "KO")
+                    if (controller.oneLanguageOnly && controller.CurrentLanguageCode == "KO")
                     {
-                        ta = 0;
-                        tb = tc.MainMenuGroup.position;
-                        tb.x = ta;
-                        tc.MainMenuGroup.position = tb;
+                        menuX = 0;
+                        menuPosition = controller.MainMenuGroup.position;
+                        menuPosition.x = menuX;
+                        controller.MainMenuGroup.position = menuPosition;
                     }
-                    tc.MainMenuScriptObj.menuVisible(true);
-                    tc.playSizzle();
-                    tc.MainMenuSmoke.GetComponent<ParticleEmitter>().emit = true;
-                    tc.StartCoroutine(tc.flameGrill());
-                    tc.StartCoroutine(tc.blinkEyes());
-                    tc.StartCoroutine(tc.moveTail());
-                    tc.MainCameraScript.curBackground1LeftScript.startMove();
-                    tc.MainCameraScript.curBackground1RightScript.startMove();
+                    controller.MainMenuScriptObj.menuVisible(true);
+                    controller.playSizzle();
+                    controller.MainMenuSmoke.GetComponent<ParticleEmitter>().emit = true;
+                    controller.StartCoroutine(controller.flameGrill());
+                    controller.StartCoroutine(controller.blinkEyes());
+                    controller.StartCoroutine(controller.moveTail());
+                    controller.MainCameraScript.curBackground1LeftScript.startMove();
+                    controller.MainCameraScript.curBackground1RightScript.startMove();
                     // The music source is created once and reused, so reopening the menu never
                     // stacks a second copy of the looping track.
-                    if (!tc.MainMenuAudioSource)
+                    if (!controller.MainMenuAudioSource)
                     {
-                        tc.MainMenuAudioSource = tc.playAudioClip(tc.MainMenuMusicClip, new Vector3(0, 0, 0), tc.SoundFXVolume, true);
+                        controller.MainMenuAudioSource = controller.playAudioClip(controller.MainMenuMusicClip, new Vector3(0, 0, 0), controller.SoundFXVolume, true);
                         // Volume is set again after creation so the source follows the current
                         // sound-effects volume.
-                        tc.MainMenuAudioSource.volume = tc.SoundFXVolume;
+                        controller.MainMenuAudioSource.volume = controller.SoundFXVolume;
                     }
                     // A source that already exists may have been stopped elsewhere, so it is
                     // restarted here rather than recreated.
-                    if (!tc.MainMenuAudioSource.isPlaying)
+                    if (!controller.MainMenuAudioSource.isPlaying)
                     {
-                        tc.MainMenuAudioSource.Play();
+                        controller.MainMenuAudioSource.Play();
                     }
                     // Resumes at step 2 after 0.4 s, once the menu music, smoke and idle
                     // animations have started; label text is only set on resume.
                     return Yield(2, new WaitForSeconds(0.4f));
                 case 2:
-                    if (tc.isFreeVersion)
+                    if (controller.isFreeVersion)
                     {
-                        tc.updatePlaysLeftText();
-                        tc.MainMenuTimesLeftText.enabled = true;
+                        controller.updatePlaysLeftText();
+                        controller.MainMenuTimesLeftText.enabled = true;
                     }
                     // Each known language code maps to a fixed index in languageCodeSub, EN = 0
                     // through JA = 7; an unknown code changes neither the index nor the labels, so
                     // the previous values stay in place.
-                    sz = tc.CurrentLanguageCode;
-                    if (sz == "EN")
+                    languageCode = controller.CurrentLanguageCode;
+                    if (languageCode == "EN")
                     {
-                        tc.languageCodeSub = 0;
-                        tc.MainMenuLanguageText.text = Language.Get("ENGLISH");
-                        tc.VeganMeatsText.text = "Vegan\nMeats";
-                        tc.VeganMeatsText.color = Color.white;
+                        controller.languageCodeSub = 0;
+                        controller.MainMenuLanguageText.text = Language.Get("ENGLISH");
+                        controller.VeganMeatsText.text = "Vegan\nMeats";
+                        controller.VeganMeatsText.color = Color.white;
                     }
                     else
                     {
-                        if (sz == "ZH")
+                        if (languageCode == "ZH")
                         {
-                            tc.languageCodeSub = 1;
-                            tc.MainMenuLanguageText.text = Language.Get("CHINESE");
-                            tc.VeganMeatsText.text = "素食肉\n类ç±»";
+                            controller.languageCodeSub = 1;
+                            controller.MainMenuLanguageText.text = Language.Get("CHINESE");
+                            controller.VeganMeatsText.text = "素食肉\n类ç±»";
                         }
                         else
                         {
-                            if (sz == "DE")
+                            if (languageCode == "DE")
                             {
-                                tc.languageCodeSub = 2;
-                                tc.MainMenuLanguageText.text = Language.Get("GERMAN");
-                                tc.VeganMeatsText.text = "Vegan\nMeats";
+                                controller.languageCodeSub = 2;
+                                controller.MainMenuLanguageText.text = Language.Get("GERMAN");
+                                controller.VeganMeatsText.text = "Vegan\nMeats";
                             }
                             else
                             {
-                                if (sz == "FR")
+                                if (languageCode == "FR")
                                 {
-                                    tc.languageCodeSub = 3;
-                                    tc.MainMenuLanguageText.text = Language.Get("FRENCH");
-                                    tc.VeganMeatsText.text = "Vegan\nMeats";
+                                    controller.languageCodeSub = 3;
+                                    controller.MainMenuLanguageText.text = Language.Get("FRENCH");
+                                    controller.VeganMeatsText.text = "Vegan\nMeats";
                                 }
                                 else
                                 {
-                                    if (sz == "IT")
+                                    if (languageCode == "IT")
                                     {
-                                        tc.languageCodeSub = 4;
-                                        tc.MainMenuLanguageText.text = Language.Get("ITALIAN");
-                                        tc.VeganMeatsText.text = "Vegan\nCarni";
+                                        controller.languageCodeSub = 4;
+                                        controller.MainMenuLanguageText.text = Language.Get("ITALIAN");
+                                        controller.VeganMeatsText.text = "Vegan\nCarni";
                                     }
                                     else
                                     {
-                                        if (sz == "ES")
+                                        if (languageCode == "ES")
                                         {
-                                            tc.languageCodeSub = 5;
-                                            tc.MainMenuLanguageText.text = Language.Get("SPANISH");
-                                            tc.VeganMeatsText.text = "Veganos\nCarnes";
+                                            controller.languageCodeSub = 5;
+                                            controller.MainMenuLanguageText.text = Language.Get("SPANISH");
+                                            controller.VeganMeatsText.text = "Veganos\nCarnes";
                                         }
                                         else
                                         {
-                                            if (sz == "KO")
+                                            if (languageCode == "KO")
                                             {
-                                                tc.languageCodeSub = 6;
-                                                tc.MainMenuLanguageText.text = Language.Get("KOREAN");
-                                                tc.VeganMeatsText.text = "채식\n고기ê¸°";
+                                                controller.languageCodeSub = 6;
+                                                controller.MainMenuLanguageText.text = Language.Get("KOREAN");
+                                                controller.VeganMeatsText.text = "채식\n고기ê¸°";
                                             }
                                             else
                                             {
-                                                if (sz == "JA")
+                                                if (languageCode == "JA")
                                                 {
-                                                    tc.languageCodeSub = 7;
-                                                    tc.MainMenuLanguageText.text = Language.Get("JAPANESE");
-                                                    tc.VeganMeatsText.text = "ビーガン\n肉nã\u0083³è\u0082\u0089";
+                                                    controller.languageCodeSub = 7;
+                                                    controller.MainMenuLanguageText.text = Language.Get("JAPANESE");
+                                                    controller.VeganMeatsText.text = "ビーガン\n肉nã\u0083³è\u0082\u0089";
                                                 }
                                             }
                                         }
@@ -144,12 +144,12 @@ public partial class GameController : MonoBehaviour
                     }
                     // The mode switches to main menu only after the labels are set, 0.4 s into the
                     // sequence.
-                    tc.CurrentGameMode = tc.GMMainMenu;
+                    controller.CurrentGameMode = controller.GMMainMenu;
                     return Yield(3, new WaitForSeconds(0.5f));
                 case 3:
                     // The title text appears 0.5 s after the labels change, so the newly assigned
                     // text is shown.
-                    tc.VeganMeatsText.gameObject.SetActive(true);
+                    controller.VeganMeatsText.gameObject.SetActive(true);
                     // After the final step the coroutine reports completion and any further
                     // MoveNext returns false.
                     YieldDefault(1);
@@ -160,18 +160,18 @@ public partial class GameController : MonoBehaviour
         }
     }
     [Serializable]
-    internal sealed class dn : GenericGenerator<WaitForSeconds>
+    internal sealed class ShowAutoScoreSubmitMessageGenerator : GenericGenerator<WaitForSeconds>
     {
         internal GameController controller;
 
-        public dn(GameController self_)
+        public ShowAutoScoreSubmitMessageGenerator(GameController self_)
         {
             this.controller = self_;
         }
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new dn.Enumerator(this.controller);
+            return new ShowAutoScoreSubmitMessageGenerator.Enumerator(this.controller);
         }
 
         [Serializable]
@@ -208,18 +208,18 @@ public partial class GameController : MonoBehaviour
         }
     }
     [Serializable]
-    internal sealed class dq : GenericGenerator<WaitForSeconds>
+    internal sealed class SetAutoButtonPressedGenerator : GenericGenerator<WaitForSeconds>
     {
         internal GameController controller;
 
-        public dq(GameController self_)
+        public SetAutoButtonPressedGenerator(GameController self_)
         {
             this.controller = self_;
         }
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new dq.Enumerator(this.controller);
+            return new SetAutoButtonPressedGenerator.Enumerator(this.controller);
         }
 
         [Serializable]
@@ -260,18 +260,18 @@ public partial class GameController : MonoBehaviour
         }
     }
     [Serializable]
-    internal sealed class ds : GenericGenerator<WaitForSeconds>
+    internal sealed class ShowGameOverGenerator : GenericGenerator<WaitForSeconds>
     {
         internal GameController controller;
 
-        public ds(GameController self_)
+        public ShowGameOverGenerator(GameController self_)
         {
             this.controller = self_;
         }
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new ds.Enumerator(this.controller);
+            return new ShowGameOverGenerator.Enumerator(this.controller);
         }
 
         [Serializable]
@@ -409,18 +409,18 @@ public partial class GameController : MonoBehaviour
         }
     }
     [Serializable]
-    internal sealed class dv : GenericGenerator<WaitForSeconds>
+    internal sealed class ShowHowToPlayGenerator : GenericGenerator<WaitForSeconds>
     {
         internal GameController controller;
 
-        public dv(GameController self_)
+        public ShowHowToPlayGenerator(GameController self_)
         {
             this.controller = self_;
         }
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new dv.Enumerator(this.controller);
+            return new ShowHowToPlayGenerator.Enumerator(this.controller);
         }
 
         [Serializable]
@@ -502,18 +502,18 @@ public partial class GameController : MonoBehaviour
         }
     }
     [Serializable]
-    internal sealed class dx : GenericGenerator<WaitForSeconds>
+    internal sealed class ShowResetHighScoresGenerator : GenericGenerator<WaitForSeconds>
     {
         internal GameController controller;
 
-        public dx(GameController self_)
+        public ShowResetHighScoresGenerator(GameController self_)
         {
             this.controller = self_;
         }
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new dx.Enumerator(this.controller);
+            return new ShowResetHighScoresGenerator.Enumerator(this.controller);
         }
 
         [Serializable]
@@ -550,18 +550,18 @@ public partial class GameController : MonoBehaviour
         }
     }
     [Serializable]
-    internal sealed class dz : GenericGenerator<WaitForSeconds>
+    internal sealed class StartBossLevelGenerator : GenericGenerator<WaitForSeconds>
     {
         internal GameController controller;
 
-        public dz(GameController self_)
+        public StartBossLevelGenerator(GameController self_)
         {
             this.controller = self_;
         }
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new dz.Enumerator(this.controller);
+            return new StartBossLevelGenerator.Enumerator(this.controller);
         }
 
         [Serializable]

@@ -1,11 +1,11 @@
 public partial class GameController : UnityEngine.MonoBehaviour
 {
-    internal sealed partial class bb : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class CloseMainMenuAndPlaySaveBetsyGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
-        internal GameController mr;
-        public bb(GameController self_)
+        internal GameController self;
+        public CloseMainMenuAndPlaySaveBetsyGenerator(GameController self_)
         {
-            mr = self_;
+            self = self_;
         }
         /// <summary>
         /// Each nested class is a coroutine written as a state machine. The first MoveNext runs the
@@ -13,7 +13,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
         /// next. YieldDefault(1) marks the sequence finished, so a later MoveNext lands in case 1
         /// and returns false.
         /// </summary>
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Enumerator(mr);
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Enumerator(self);
         [System.Serializable]
         internal sealed class Enumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
@@ -84,10 +84,10 @@ public partial class GameController : UnityEngine.MonoBehaviour
         }
     }
     [System.Serializable]
-    internal sealed class bd : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class CloseMainMenuAndShowHighScoresGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal GameController self;
-        public bd(GameController self_)
+        public CloseMainMenuAndShowHighScoresGenerator(GameController self_)
         {
             self = self_;
         }
@@ -139,10 +139,10 @@ public partial class GameController : UnityEngine.MonoBehaviour
         }
     }
     [System.Serializable]
-    internal sealed class bf : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class CloseMainMenuAndShowOptionsGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal GameController self;
-        public bf(GameController self_)
+        public CloseMainMenuAndShowOptionsGenerator(GameController self_)
         {
             self = self_;
         }
@@ -208,10 +208,10 @@ public partial class GameController : UnityEngine.MonoBehaviour
         }
     }
     [System.Serializable]
-    internal sealed class bh : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class CloseOptionsAndDisplayMainMenuGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal GameController self;
-        public bh(GameController self_)
+        public CloseOptionsAndDisplayMainMenuGenerator(GameController self_)
         {
             self = self_;
         }
@@ -281,10 +281,10 @@ public partial class GameController : UnityEngine.MonoBehaviour
         }
     }
     [System.Serializable]
-    internal sealed class bj : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class CloseMainMenuAndShowLanguageSelectGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal GameController self;
-        public bj(GameController self_)
+        public CloseMainMenuAndShowLanguageSelectGenerator(GameController self_)
         {
             self = self_;
         }
@@ -346,10 +346,10 @@ public partial class GameController : UnityEngine.MonoBehaviour
         }
     }
     [System.Serializable]
-    internal sealed class bl : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class CloseLanguageSelectAndDisplayMainMenuGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal GameController self;
-        public bl(GameController self_)
+        public CloseLanguageSelectAndDisplayMainMenuGenerator(GameController self_)
         {
             self = self_;
         }
@@ -414,10 +414,10 @@ public partial class GameController : UnityEngine.MonoBehaviour
         }
     }
     [System.Serializable]
-    internal sealed class bn : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class CloseOptionsAndDisplayCalibrationGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal GameController self;
-        public bn(GameController self_)
+        public CloseOptionsAndDisplayCalibrationGenerator(GameController self_)
         {
             self = self_;
         }
@@ -485,10 +485,10 @@ public partial class GameController : UnityEngine.MonoBehaviour
         }
     }
     [System.Serializable]
-    internal sealed class bp : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class CloseResetHighScoresGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal GameController self;
-        public bp(GameController self_)
+        public CloseResetHighScoresGenerator(GameController self_)
         {
             self = self_;
         }
@@ -529,10 +529,10 @@ public partial class GameController : UnityEngine.MonoBehaviour
         }
     }
     [System.Serializable]
-    internal sealed class br : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class ContinueAfterBossLevelGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal GameController self;
-        public br(GameController self_)
+        public ContinueAfterBossLevelGenerator(GameController self_)
         {
             self = self_;
         }
@@ -593,10 +593,10 @@ public partial class GameController : UnityEngine.MonoBehaviour
         }
     }
     [System.Serializable]
-    internal sealed class bt : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class CowJumpOverMoonGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal GameController self;
-        public bt(GameController self_)
+        public CowJumpOverMoonGenerator(GameController self_)
         {
             self = self_;
         }
@@ -695,12 +695,12 @@ public partial class GameController : UnityEngine.MonoBehaviour
         }
     }
     [System.Serializable]
-    internal sealed class bv : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class CowHitButcherGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal ButcherScript butcherScript;
         internal UnityEngine.Vector3 zoomPos;
         internal GameController self;
-        public bv(ButcherScript butcherScript, UnityEngine.Vector3 zoomPos, GameController self_)
+        public CowHitButcherGenerator(ButcherScript butcherScript, UnityEngine.Vector3 zoomPos, GameController self_)
         {
             this.butcherScript = butcherScript;
             this.zoomPos = zoomPos;
