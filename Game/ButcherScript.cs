@@ -252,7 +252,7 @@ public class ButcherScript : MonoBehaviour{
     }
     public virtual void cowChopEffect( bool fried ){
        
-        ((ParticleEmitter)partEffect.GetComponent<ParticleEmitter>()).emit = fried;
+        partEffect.GetComponent<ParticleEmitter>().emit = fried;
 
     }
     //-----------------------Main------------//

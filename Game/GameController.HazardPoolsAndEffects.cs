@@ -353,12 +353,12 @@ public partial class GameController : MonoBehaviour
         Ctr = 0;
         
         //  loop through the GUITexts
-        Component[] texts = (Component[])gameGroup.GetComponentsInChildren (typeof(GUIText));
+        Component[] texts = gameGroup.GetComponentsInChildren (typeof(GUIText));
         for (int y = 0; y < texts.Length; y++)
             ((GUIText)texts [y]).enabled = enableField;
         
         //  loop through the GUITextures
-        Component[] textures = (Component[])gameGroup.GetComponentsInChildren (typeof(GUITexture));
+        Component[] textures = gameGroup.GetComponentsInChildren (typeof(GUITexture));
         for (int y = 0; y < textures.Length; y++)
             ((GUITexture)textures [y]).enabled = enableField;
     }

@@ -637,7 +637,7 @@ public partial class GameController : MonoBehaviour
                                             ObjAry[(int) (curArrayEntry + MyGOObjPosZ)] = 0;
                                             ObjAry[(int) (curArrayEntry + MyGOColumn)] = j / 2;
                                             ObjAry[(int) (curArrayEntry + MyGORow)] = TotalRowsForGame;
-                                            LastFlyingObjectVector.x = (float) TotalRowsForGame;
+                                            LastFlyingObjectVector.x = TotalRowsForGame;
                                             // Row and column of the latest power-up, used by the
                                             // check that keeps the next row's platform off the
                                             // same column.
@@ -663,7 +663,7 @@ public partial class GameController : MonoBehaviour
                                             ObjAry[(int) (curArrayEntry + MyGOObjPosZ)] = 0;
                                             ObjAry[(int) (curArrayEntry + MyGOColumn)] = j / 2;
                                             ObjAry[(int) (curArrayEntry + MyGORow)] = TotalRowsForGame;
-                                            LastFlyingObjectVector.x = (float) TotalRowsForGame;
+                                            LastFlyingObjectVector.x = TotalRowsForGame;
                                             LastFlyingObjectVector.y = ObjAry[(int) (curArrayEntry + MyGOColumn)];
                                             curArrayEntry = curArrayEntry + 12;
                                             lastWingsRow = TotalRowsForGame;
@@ -682,7 +682,7 @@ public partial class GameController : MonoBehaviour
                                             ObjAry[(int) (curArrayEntry + MyGOObjPosZ)] = 0;
                                             ObjAry[(int) (curArrayEntry + MyGOColumn)] = j / 2;
                                             ObjAry[(int) (curArrayEntry + MyGORow)] = TotalRowsForGame;
-                                            LastFlyingObjectVector.x = (float) TotalRowsForGame;
+                                            LastFlyingObjectVector.x = TotalRowsForGame;
                                             LastFlyingObjectVector.y = ObjAry[(int) (curArrayEntry + MyGOColumn)];
                                             curArrayEntry = curArrayEntry + 12;
                                             lastPogoStickRow = TotalRowsForGame;
@@ -701,7 +701,7 @@ public partial class GameController : MonoBehaviour
                                             ObjAry[(int) (curArrayEntry + MyGOObjPosZ)] = 0;
                                             ObjAry[(int) (curArrayEntry + MyGOColumn)] = j / 2;
                                             ObjAry[(int) (curArrayEntry + MyGORow)] = TotalRowsForGame;
-                                            LastFlyingObjectVector.x = (float) TotalRowsForGame;
+                                            LastFlyingObjectVector.x = TotalRowsForGame;
                                             LastFlyingObjectVector.y = ObjAry[(int) (curArrayEntry + MyGOColumn)];
                                             curArrayEntry = curArrayEntry + 12;
                                             lastSpringRow = TotalRowsForGame;

@@ -28,11 +28,11 @@ public partial class GameController : MonoBehaviour
         // The midpoint uses integer division before rounding, so odd lengths round down: length 7
         // gives 3. The loop stops before index 0, so a space at position 0 is never used as the
         // split point.
-        for(; (i + Mathf.Round((float)(tempString.Length / 2))) > 0; i--)
+        for(; (i + Mathf.Round(tempString.Length / 2)) > 0; i--)
         {
-            if (tempString.Substring((int)(i + Mathf.Round((float)(tempString.Length / 2))), 1) == " ")
+            if (tempString.Substring((int)(i + Mathf.Round(tempString.Length / 2)), 1) == " ")
             {
-                splitPos = (i + Mathf.Round((float)(tempString.Length / 2)));
+                splitPos = (i + Mathf.Round(tempString.Length / 2));
                 spaceFound = true;
                 break;
             }
@@ -44,7 +44,7 @@ public partial class GameController : MonoBehaviour
         {
             if (tempString.Length > 0)
             {
-                splitPos = Mathf.Round((float)(tempString.Length / 2));
+                splitPos = Mathf.Round(tempString.Length / 2);
                 if (!(splitPos >= 1))
                 {
                     splitPos = tempString.Length;
@@ -77,7 +77,7 @@ public partial class GameController : MonoBehaviour
         // Bouncing is turned off before the delay, so the player cannot climb away during the
         // lead-in.
         setPlatformsToNoBounce();
-        yield return new WaitForSeconds((float)2);
+        yield return new WaitForSeconds(2);
         AmInBossLevel = true;
     }
     
@@ -87,8 +87,8 @@ public partial class GameController : MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator startNewGame()
     {
-        ((GameObject)VeganMeatsText.gameObject).SetActive(false);
-        ((Behaviour)ScoringBackground).enabled = true;
+        VeganMeatsText.gameObject.SetActive(false);
+        ScoringBackground.enabled = true;
         // Only in unpurchased games is a play counted against timesLeft. When no plays are left,
         // addTimesLeft runs instead of decrementing, so the count never goes below zero here.
         if (GamePurchased == 0)
@@ -104,8 +104,8 @@ public partial class GameController : MonoBehaviour
         }
         GameStarted = true;
         PauseCtr = 3;
-        ((GameObject)MainMenuMoreLives.gameObject).SetActive(false);
-        ((GameObject)PurchaseNoAds.gameObject).SetActive(false);
+        MainMenuMoreLives.gameObject.SetActive(false);
+        PurchaseNoAds.gameObject.SetActive(false);
         // The time scale is restored because pausing and game-over may have changed it.
         Time.timeScale = startingTimeScale;
         AcceleratorForce = StartingAcceleratorForce;
@@ -165,7 +165,7 @@ public partial class GameController : MonoBehaviour
         BossLevelStarted = false;
         updateImageCtr = 5;
         LastFlyingRow = 0;
-        ((Camera)MainCamera.GetComponent(typeof(Camera))).backgroundColor = (Color)bgColorsArray[0];
+        ((Camera)MainCamera.GetComponent(typeof(Camera))).backgroundColor = bgColorsArray[0];
         // This is the per-step colour change from the first background colour to the second. The
         // three sign flips below turn (start - next) / steps into (next - start) / steps. Example:
         // red going from 1.0 to 0.5 over 100 steps gives a step of +(-0.005).
@@ -247,18 +247,18 @@ public partial class GameController : MonoBehaviour
         // filled before the player appears. CurArrayTopRowNo then records the highest row shown.
         for (int i = 1; i <= LastRowOffset + TopRowOffset; i++)
         {
-            showRow((float)i);
+            showRow(i);
         }
         CurArrayTopRowNo = LastRowOffset + TopRowOffset;
         GameIsPaused = false;
         // The HUD stays hidden while calibrating, and the game timer does not start.
         if (!(calibratingPlayer))
         {
-            ((Behaviour)GuiSavesText1).enabled = true;
+            GuiSavesText1.enabled = true;
             GuiSavesText1.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Language.Get("SAVES:"), " 0");
-            ((Behaviour)GuiScoreText).enabled = true;
+            GuiScoreText.enabled = true;
             GuiScoreText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Language.Get("SCORE:"), " 0");
-            ((Behaviour)GuiHeightText).enabled = true;
+            GuiHeightText.enabled = true;
             GuiHeightText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Language.Get("HEIGHT:"), " 0");
             GameStartedTime = Time.realtimeSinceStartup;
         }
@@ -456,24 +456,24 @@ public partial class GameController : MonoBehaviour
             }
         }
         textureScript = (TextureMapScript)MainMenuButtonPlay.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(2 + (languageCodeSub * 4)));
+        textureScript.loadTextureMapImage(2 + (languageCodeSub * 4));
         textureScript = (TextureMapScript)MainMenuButtonHighScores.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(34 + (languageCodeSub * 4)));
+        textureScript.loadTextureMapImage(34 + (languageCodeSub * 4));
         textureScript = (TextureMapScript)MainMenuLanguageSelect.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(132 + (languageCodeSub * 8)));
+        textureScript.loadTextureMapImage(132 + (languageCodeSub * 8));
         textureScript = (TextureMapScript)LanguageSelectTitle.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(132 + (languageCodeSub * 8)));
+        textureScript.loadTextureMapImage(132 + (languageCodeSub * 8));
         textureScript = (TextureMapScript)MainMenuButtonOptions.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(3 + (languageCodeSub * 4)));
-        titleTextureScript.loadTextureMapImage((int)(1 + (languageCodeSub * 4)));
+        textureScript.loadTextureMapImage(3 + (languageCodeSub * 4));
+        titleTextureScript.loadTextureMapImage(1 + (languageCodeSub * 4));
         textureScript = (TextureMapScript)OptionsTitle.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(3 + (languageCodeSub * 4)));
+        textureScript.loadTextureMapImage(3 + (languageCodeSub * 4));
         textureScript = (TextureMapScript)OptionsButtonResetScores.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(257 + (languageCodeSub * 16)));
+        textureScript.loadTextureMapImage(257 + (languageCodeSub * 16));
         textureScript = (TextureMapScript)OptionsButtonCalibration.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(36 + (languageCodeSub * 4)));
+        textureScript.loadTextureMapImage(36 + (languageCodeSub * 4));
         textureScript = (TextureMapScript)OptionsButtonBack.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(258 + (languageCodeSub * 16)));
+        textureScript.loadTextureMapImage(258 + (languageCodeSub * 16));
         OptionsAutoScoreSubmitText.text = Language.Get("OPTIONS_LEADERBOARD_SUB");
         OptionsSoundsText.text = Language.Get("OPTIONS_SOUNDS");
         OptionsCowFactsText.text = Language.Get("OPTIONS_COW_FACTS");
@@ -484,7 +484,7 @@ public partial class GameController : MonoBehaviour
         // and updates the screens not shown yet.
         yield return new WaitForSeconds(0.4F);
         textureScript = (TextureMapScript)GameOverTitle.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(35 + (languageCodeSub * 4)));
+        textureScript.loadTextureMapImage(35 + (languageCodeSub * 4));
         GameOverTextScoreLabel.text = Language.Get("SCORE:");
         GameOverTextHeightLabel.text = Language.Get("HEIGHT_FT");
         GameOverTextSavesLabel.text = Language.Get("SAVES:");
@@ -492,31 +492,31 @@ public partial class GameController : MonoBehaviour
         GameOverTextBouncesLabel.text = Language.Get("BOUNCES:");
         GameOverTapToChange.text = Language.Get("TAP_NAME_TO_CHANGE");
         textureScript = (TextureMapScript)GameOverButtonPlayAgain.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(262 + (languageCodeSub * 16)));
+        textureScript.loadTextureMapImage(262 + (languageCodeSub * 16));
         textureScript = (TextureMapScript)GameOverButtonMenu.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(260 + (languageCodeSub * 16)));
+        textureScript.loadTextureMapImage(260 + (languageCodeSub * 16));
         CutsceneText3.text = Language.Get("TURN_COW_FACTS_OFF_IN");
         textureScript = (TextureMapScript)ResetHighScoresResetText.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(257 + (languageCodeSub * 16)));
+        textureScript.loadTextureMapImage(257 + (languageCodeSub * 16));
         textureScript = (TextureMapScript)ResetHighScoresScoresText.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(34 + (languageCodeSub * 4)));
+        textureScript.loadTextureMapImage(34 + (languageCodeSub * 4));
         textureScript = (TextureMapScript)ResetHighScoresButtonYes.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(259 + (languageCodeSub * 16)));
+        textureScript.loadTextureMapImage(259 + (languageCodeSub * 16));
         textureScript = (TextureMapScript)ResetHighScoresButtonNo.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(258 + (languageCodeSub * 16)));
+        textureScript.loadTextureMapImage(258 + (languageCodeSub * 16));
         string[] stringArray;
         // This text is split over two lines. A string with no space is cut at its midpoint.
         stringArray = splitStringInTwo(Language.Get("THIS_WILL_REMOVE_SCORES"));
         ResetScoresText1.text = stringArray[0];
         ResetScoresText2.text = stringArray[1];
         textureScript = (TextureMapScript)CalibrationButtonBackText.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(258 + (languageCodeSub * 16)));
+        textureScript.loadTextureMapImage(258 + (languageCodeSub * 16));
         textureScript = (TextureMapScript)CalibrationButtonSetText.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(261 + (languageCodeSub * 16)));
+        textureScript.loadTextureMapImage(261 + (languageCodeSub * 16));
         textureScript = (TextureMapScript)CalibrationButtonResetText.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(257 + (languageCodeSub * 16)));
+        textureScript.loadTextureMapImage(257 + (languageCodeSub * 16));
         textureScript = (TextureMapScript)CalibrationTitle.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(36 + (languageCodeSub * 4)));
+        textureScript.loadTextureMapImage(36 + (languageCodeSub * 4));
         CalibrationText.text = Language.Get("HOLD_STRAIGHT");
         HighscoresHS_SCORES = Language.Get("HS_SCORES");
         HighscoresHS_GAME_STATS = Language.Get("HS_GAME_STATS");
@@ -535,14 +535,14 @@ public partial class GameController : MonoBehaviour
         HighscoresTOTALS_FOR_ALL_GAMES = Language.Get("TOTALS_FOR_ALL_GAMES");
         HighscoresGAMES_PLAYED = Language.Get("GAMES_PLAYED");
         textureScript = (TextureMapScript)HowToPlayTitle.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(100 + (languageCodeSub * 4)));
+        textureScript.loadTextureMapImage(100 + (languageCodeSub * 4));
         HowToPlayText1.text = Language.Get("STEER");
         HowToPlayText2.text = Language.Get("AVOID_THESE");
         HowToPlayText3.text = Language.Get("DISGUISES");
         HowToPlayText4.text = Language.Get("BOOSTS");
         HowToPlayText5.text = Language.Get("TAP_TO_SHOOT");
         textureScript = (TextureMapScript)HowToPlayButtonBackText.transform.GetComponent(typeof(TextureMapScript));
-        textureScript.loadTextureMapImage((int)(258 + (languageCodeSub * 16)));
+        textureScript.loadTextureMapImage(258 + (languageCodeSub * 16));
         LanguageSelectButton1Text.text = Language.Get("ENGLISH");
         LanguageSelectButton2Text.text = Language.Get("CHINESE");
         LanguageSelectButton3Text.text = Language.Get("GERMAN");
@@ -557,7 +557,7 @@ public partial class GameController : MonoBehaviour
     {
         MenuButtonPressed = true;
         Application.LoadLevel("testscene");
-        yield return new WaitForSeconds((float)1);
+        yield return new WaitForSeconds(1);
     }
     
     /// <summary>
@@ -601,7 +601,7 @@ public partial class GameController : MonoBehaviour
     
     public virtual void UpdateForLanguageSelect()
     {
-        ((GameObject)VeganMeatsText.gameObject).SetActive(false);
+        VeganMeatsText.gameObject.SetActive(false);
         if (hitButton(LanguageSelectButton1, false))
         {
             MenuButtonPressed = true;
@@ -753,7 +753,7 @@ public partial class GameController : MonoBehaviour
                 }
             }
             updateScene();
-            ((Behaviour)ScoringBackground).enabled = true;
+            ScoringBackground.enabled = true;
             colorChangeUpdCtr++;
             // The background colour advances once every 23 throttled updates.
             if (!(colorChangeUpdCtr < 23))

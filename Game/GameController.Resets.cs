@@ -8,7 +8,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
         float i = default(float);
         // DisplayedObjectsArray holds pairs: the even slot is the object type and the odd slot is
         // the index into that type's script array. The length is cached in a field, not a local.
-        arrayLen = UnityScript.Lang.Extensions.get_length((System.Array)DisplayedObjectsArray);
+        arrayLen = UnityScript.Lang.Extensions.get_length(DisplayedObjectsArray);
         // Steps by 2 so i always lands on a type slot and i + 1 on its matching index slot. An odd
         // length would make the last i + 1 read run past the end.
         for (i = 0; i < arrayLen; i += 2)
@@ -786,7 +786,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
         UnityEngine.Color theColor = default(UnityEngine.Color);
         UnityEngine.Material curMaterial = default(UnityEngine.Material);
         var objects = (UnityEngine.GUIText[])UnityEngine.Object.FindObjectsOfType(typeof(UnityEngine.GUIText));
-        for (int i = 0; i < ((System.Array)objects).Length; i++)
+        for (int i = 0; i < objects.Length; i++)
         {
             // Every text is forced to white, whatever colour it had before.
             theColor = UnityEngine.Color.white;
@@ -806,8 +806,8 @@ public partial class GameController : UnityEngine.MonoBehaviour
                 }
                 // These three named texts always get ArialBlack24, even if they were set to
                 // ArialBlack36 above.
-                if (((UnityEngine.Object)objects[i]).name == "ResetText1" || ((UnityEngine.Object)objects[i]).name == "ResetText2" ||
-                    ((UnityEngine.Object)objects[i]).name == "NameLabelText")
+                if (objects[i].name == "ResetText1" || objects[i].name == "ResetText2" ||
+                    objects[i].name == "NameLabelText")
                 {
                     objects[i].font = ArialBlack24;
                 }

@@ -112,43 +112,43 @@ public partial class GameController : MonoBehaviour
 			case 0:
 				float curStarsAlpha = 0;
 				newAlphaColor = curBackgroundStarsMaterial.material.color;
-				newAlphaColor.a = (float)curStarsAlpha;
+				newAlphaColor.a = curStarsAlpha;
 				curBackgroundStarsMaterial.material.color = newAlphaColor;											
 				break;
 			case 1:
 				float curCloud1Alpha = 1;
 				newAlphaColor = cloudMaterial1.material.color;
-				newAlphaColor.a = (float)curCloud1Alpha;
+				newAlphaColor.a = curCloud1Alpha;
 				cloudMaterial1.material.color = newAlphaColor;
 				break;
 			case 2:
 				float curCloud2Alpha = 1;
 				newAlphaColor = cloudMaterial2.material.color;
-				newAlphaColor.a = (float)curCloud2Alpha;
+				newAlphaColor.a = curCloud2Alpha;
 				cloudMaterial2.material.color = newAlphaColor;							
 				break;
 			case 3:
 				float curCloud3Alpha = 1;	
 				newAlphaColor = cloudMaterial3.material.color;
-				newAlphaColor.a = (float)curCloud3Alpha;
+				newAlphaColor.a = curCloud3Alpha;
 				cloudMaterial3.material.color = newAlphaColor;				
 				break;
 			case 4:
 				float curCloud4Alpha = 1;	
 				newAlphaColor = cloudMaterial4.material.color;
-				newAlphaColor.a = (float)curCloud4Alpha;
+				newAlphaColor.a = curCloud4Alpha;
 				cloudMaterial4.material.color = newAlphaColor;				
 				break;
 			case 5:
 				float curCloud5Alpha = 1;	
 				newAlphaColor = cloudMaterial5.material.color;
-				newAlphaColor.a = (float)curCloud5Alpha;
+				newAlphaColor.a = curCloud5Alpha;
 				cloudMaterial5.material.color = newAlphaColor;				
 				break;
 			case 6:
 				float curCloud6Alpha = 1;	
 				newAlphaColor = cloudMaterial6.material.color;
-				newAlphaColor.a = (float)curCloud6Alpha;
+				newAlphaColor.a = curCloud6Alpha;
 				cloudMaterial6.material.color = newAlphaColor;				
 				break;
 			}

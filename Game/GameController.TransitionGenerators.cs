@@ -44,7 +44,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                             // The mode switches to GMSaveBetsy before the first wait, so the game
                             // mode already reads as in play during the fade-out.
                             self.CurrentGameMode = self.GMSaveBetsy;
-                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, false, (float)0);
+                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, false, 0);
                             return Yield(2, new UnityEngine.WaitForSeconds(0.8f));
                         }
                     case 2:
@@ -61,7 +61,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                             // it stays visible while it darkens.
                             self.disableMainMenu();
                             self.MainCameraScript.curBackgroundBottomRenderer.enabled = true;
-                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, true, (float)0);
+                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, true, 0);
                             self.fadeBackground(self.DarkBackgroundTexture, true, "GUITexture");
                             // startNewGame runs as its own coroutine. This sequence does not wait
                             // for it, only for the fixed 1 s below.
@@ -112,7 +112,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                             self.HowToPlayButton.enabled = false;
                             self.StartCoroutine_Auto(self.stopSizzle(true));
                             self.MainMenuSmoke.GetComponent<UnityEngine.ParticleEmitter>().emit = false;
-                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, false, (float)0);
+                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, false, 0);
                             return Yield(2, new UnityEngine.WaitForSeconds(0.8f));
                         }
                     case 2:
@@ -169,7 +169,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                             self.HowToPlayButton.enabled = false;
                             self.StartCoroutine_Auto(self.stopSizzle(true));
                             self.MainMenuSmoke.GetComponent<UnityEngine.ParticleEmitter>().emit = false;
-                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, false, (float)0);
+                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, false, 0);
                             return Yield(2, new UnityEngine.WaitForSeconds(0.8f));
                         }
                     case 2:
@@ -195,7 +195,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                             // The name entry is refilled from PlayerName every time, so unsaved
                             // edits from an earlier visit are not kept.
                             self.OptionsNameEntry.text = self.PlayerName;
-                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, true, (float)0);
+                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, true, 0);
                             self.fadeBackground(self.DarkBackgroundTexture, true, "GUITexture");
                             YieldDefault(1);
                             break;
@@ -236,7 +236,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                 {
                     default:
                         {
-                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, false, (float)0);
+                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, false, 0);
                             self.fadeBackground(self.DarkBackgroundTexture, false, "GUITexture");
                             return Yield(2, new UnityEngine.WaitForSeconds(0.8f));
                         }
@@ -269,7 +269,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                         }
                     case 3:
                         {
-                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, true, (float)0);
+                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, true, 0);
                             YieldDefault(1);
                             break;
                         }
@@ -313,7 +313,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                             self.HowToPlayButton.enabled = false;
                             self.StartCoroutine_Auto(self.stopSizzle(true));
                             self.MainMenuSmoke.GetComponent<UnityEngine.ParticleEmitter>().emit = false;
-                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, false, (float)0);
+                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, false, 0);
                             return Yield(2, new UnityEngine.WaitForSeconds(0.8f));
                         }
                     case 2:
@@ -333,7 +333,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                             self.CurrentGameMode = self.GMLanguageSelect;
                             self.MenuButtonPressed = false;
                             self.enableFields(self.LanguageSelectGroup, true);
-                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, true, (float)0);
+                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, true, 0);
                             self.fadeBackground(self.DarkBackgroundTexture, true, "GUITexture");
                             YieldDefault(1);
                             break;
@@ -374,7 +374,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                 {
                     default:
                         {
-                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, false, (float)0);
+                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, false, 0);
                             self.fadeBackground(self.DarkBackgroundTexture, false, "GUITexture");
                             return Yield(2, new UnityEngine.WaitForSeconds(0.8f));
                         }
@@ -402,7 +402,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                         }
                     case 3:
                         {
-                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, true, (float)0);
+                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, true, 0);
                             YieldDefault(1);
                             break;
                         }
@@ -442,7 +442,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                 {
                     default:
                         {
-                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, false, (float)0);
+                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, false, 0);
                             self.fadeBackground(self.DarkBackgroundTexture, false, "GUITexture");
                             return Yield(2, new UnityEngine.WaitForSeconds(0.8f));
                         }
@@ -454,7 +454,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                             calibrationPosition.x = calibrationX;
                             self.CalibrationGroup.position = calibrationPosition;
                             self.MainCameraScript.curBackgroundBottomRenderer.enabled = true;
-                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, true, (float)0);
+                            self.fadeBackgroundMaterial(self.DarkBackgroundTransform, true, 0);
                             self.fadeBackground(self.DarkBackgroundTexture, true, "GUITexture");
                             // calibratingPlayer must be set before startNewGame is started, so
                             // that the new run is already marked as a calibration.
@@ -767,7 +767,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                             loweredPosition = self.ThePlayer.position;
                             loweredPosition.y = offsetY;
                             self.ThePlayer.position = loweredPosition;
-                            self.playAudioClip(self.MooScreechAudio, new UnityEngine.Vector3((float)0, (float)0, (float)0), self.SoundFXVolume, false);
+                            self.playAudioClip(self.MooScreechAudio, new UnityEngine.Vector3(0, 0, 0), self.SoundFXVolume, false);
                             // isChopping is set before chopCow starts, so the chop coroutine sees
                             // the flag from its first step.
                             butcherScript.isChopping = true;
@@ -783,14 +783,14 @@ public partial class GameController : UnityEngine.MonoBehaviour
                         {
                             // After 1.5 s the cow is moved to x = 50, and the meat is shown in its
                             // place.
-                            self.ThePlayerScript.thePlayer.position = new UnityEngine.Vector3((float)50, (float)0, (float)0);
+                            self.ThePlayerScript.thePlayer.position = new UnityEngine.Vector3(50, 0, 0);
                             butcherScript.cowChopEffect(true);
                             butcherScript.meatRenderer.enabled = true;
                             return Yield(4, new UnityEngine.WaitForSeconds(1f));
                         }
                     case 4:
                         {
-                            self.playAudioClip(self.ButcherSighted, new UnityEngine.Vector3((float)0, (float)0, (float)0), self.SoundFXVolume, false);
+                            self.playAudioClip(self.ButcherSighted, new UnityEngine.Vector3(0, 0, 0), self.SoundFXVolume, false);
                             butcherScript.cowChopEffect(false);
                             butcherScript.isChopping = false;
                             return Yield(5, new UnityEngine.WaitForSeconds(1f));

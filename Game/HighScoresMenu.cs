@@ -146,8 +146,8 @@ public class HighScoresMenu : UnityEngine.MonoBehaviour
 		}
 		localizationImageSizeX = 256 * locImageSizeMod;
 		localizationImageSizeY = 32 * locImageSizeMod;
-		startingXPixelPos = (int)UnityScript.Lang.UnityBuiltins.parseInt(0 * screenHeightMod);
-		startingYPixelPos = (int)UnityScript.Lang.UnityBuiltins.parseInt(0 * screenWidthMod);
+		startingXPixelPos = UnityScript.Lang.UnityBuiltins.parseInt(0 * screenHeightMod);
+		startingYPixelPos = UnityScript.Lang.UnityBuiltins.parseInt(0 * screenWidthMod);
 		int count = 0;
 		int i = 0;
 		int j = 0;
@@ -157,7 +157,7 @@ public class HighScoresMenu : UnityEngine.MonoBehaviour
 		textureScale = new UnityEngine.Vector2(0.03125F, 0.25F);
 		xFrames = (1 / textureScale.x);
 		yFrames = (1 / textureScale.y);
-		count = (int)UnityScript.Lang.UnityBuiltins.parseInt(xFrames * yFrames);
+		count = UnityScript.Lang.UnityBuiltins.parseInt(xFrames * yFrames);
 		index = 0;
 		localizationTextureLocArray = (UnityEngine.Vector2[])new UnityScript.Lang.Array(count).ToBuiltin(typeof(UnityEngine.Vector2));
 		// The outer loop runs xFrames (32) times and moves cells down by row height; the inner
@@ -165,7 +165,7 @@ public class HighScoresMenu : UnityEngine.MonoBehaviour
 		// title at 33 + languageCodeSub*4 takes column 1 of row 8 + languageCodeSub.
 		for (i = 0; (i < xFrames); i++) {
 			for (j = 0; (j < yFrames); j++) {
-				localizationTextureLocArray[index] = new UnityEngine.Vector2((float)(j * localizationImageSizeX + startingXPixelPos), (float)(i * localizationImageSizeY + startingYPixelPos));
+				localizationTextureLocArray[index] = new UnityEngine.Vector2(j * localizationImageSizeX + startingXPixelPos, i * localizationImageSizeY + startingYPixelPos);
 				index++;
 			}
 		}
@@ -177,19 +177,19 @@ public class HighScoresMenu : UnityEngine.MonoBehaviour
 		}
 		localizationImageSizeX2 = 64 * locImageSizeMod;
 		localizationImageSizeY2 = 32 * locImageSizeMod;
-		startingXPixelPos2 = (int)UnityScript.Lang.UnityBuiltins.parseInt(0 * screenHeightMod);
-		startingYPixelPos2 = (int)UnityScript.Lang.UnityBuiltins.parseInt(0 * screenWidthMod);
+		startingXPixelPos2 = UnityScript.Lang.UnityBuiltins.parseInt(0 * screenHeightMod);
+		startingYPixelPos2 = UnityScript.Lang.UnityBuiltins.parseInt(0 * screenWidthMod);
 		// The second grid is 32 x 16 = 512 cells of 128 x 64 pixels. The loop order is the same,
 		// so index 259 + languageCodeSub*16 is row 16 + languageCodeSub, column 3.
 		textureScale2 = new UnityEngine.Vector2(0.03125F, 0.0625F);
 		xFrames2 = (1 / textureScale2.x);
 		yFrames2 = (1 / textureScale2.y);
-		count = (int)UnityScript.Lang.UnityBuiltins.parseInt(xFrames2 * yFrames2);
+		count = UnityScript.Lang.UnityBuiltins.parseInt(xFrames2 * yFrames2);
 		index = 0;
 		localizationTextureLocArray2 = (UnityEngine.Vector2[])new UnityScript.Lang.Array(count).ToBuiltin(typeof(UnityEngine.Vector2));
 		for (i = 0; (i < xFrames2); i++) {
 			for (j = 0; (j < yFrames2); j++) {
-				localizationTextureLocArray2[index] = new UnityEngine.Vector2((float)(j * localizationImageSizeX2 + startingXPixelPos2), (float)(i * localizationImageSizeY2 + startingYPixelPos2));
+				localizationTextureLocArray2[index] = new UnityEngine.Vector2(j * localizationImageSizeX2 + startingXPixelPos2, i * localizationImageSizeY2 + startingYPixelPos2);
 				index++;
 			}
 		}

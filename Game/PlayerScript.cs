@@ -706,7 +706,7 @@ hasCowWings = true;
 StartCoroutine_Auto(flapWings());
 launchFinishPosition = thePlayer.position;
 launchFinishPosition.y = launchFinishPosition.y + 6;
-moveStep = (launchFinishPosition - thePlayer.position) / (float)100;
+moveStep = (launchFinishPosition - thePlayer.position) / 100;
 }
 	
 	public virtual void hasHelicopter(Transform theHelicopterTrans)
@@ -739,7 +739,7 @@ canCollide = false;
 hasAHelicopter = true;
 launchFinishPosition = thePlayer.position;
 launchFinishPosition.y = launchFinishPosition.y + 6;
-moveStep = (launchFinishPosition - thePlayer.position) / (float)100;
+moveStep = (launchFinishPosition - thePlayer.position) / 100;
 }
 	
 	public virtual void hitHaystack(Transform haystackTrans, float timeForhaystack)
@@ -1035,7 +1035,7 @@ yield return new WaitForSeconds(0.02f);
 	public virtual void moveToHazard(Vector3 thePosition)
 	{
 hazardPosition = thePosition;
-moveStep = (hazardPosition - thePlayer.position) / (float)5;
+moveStep = (hazardPosition - thePlayer.position) / 5;
 isMovingToHazard = true;
 StartCoroutine_Auto(monitorHazardMove());
 }

@@ -168,6 +168,6 @@ public class TRexScript : MonoBehaviour{
         }
     }
     public virtual void cowChewEffect( bool chewing ){
-        ((ParticleEmitter)partEffect.GetComponent<ParticleEmitter>()).emit = chewing;
+        partEffect.GetComponent<ParticleEmitter>().emit = chewing;
     }
 }
