@@ -673,8 +673,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                 // When showInfo is false, nothing on the row changes.
                 if (showInfo)
                 {
-                    var position = k;
-                    switch (position)
+                    switch (k)
                     {
                         // The first column only has a right neighbour. Reading k + 1 is safe
                         // because k is 0 here.

@@ -78,8 +78,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                         }
                     case 1: { break; }
                 }
-                bool returnValue = false;
-                return returnValue;
+                return false;
             }
         }
     }
@@ -133,8 +132,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                         }
                     case 1: { break; }
                 }
-                bool returnValue = false;
-                return returnValue;
+                return false;
             }
         }
     }
@@ -202,8 +200,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                         }
                     case 1: { break; }
                 }
-                bool returnValue = false;
-                return returnValue;
+                return false;
             }
         }
     }
@@ -275,8 +272,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                         }
                     case 1: { break; }
                 }
-                bool returnValue = false;
-                return returnValue;
+                return false;
             }
         }
     }
@@ -340,8 +336,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                         }
                     case 1: { break; }
                 }
-                bool returnValue = false;
-                return returnValue;
+                return false;
             }
         }
     }
@@ -408,8 +403,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                         }
                     case 1: { break; }
                 }
-                bool returnValue = false;
-                return returnValue;
+                return false;
             }
         }
     }
@@ -479,8 +473,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                         }
                     case 1: { break; }
                 }
-                bool returnValue = false;
-                return returnValue;
+                return false;
             }
         }
     }
@@ -523,8 +516,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                         }
                     case 1: { break; }
                 }
-                bool returnValue = false;
-                return returnValue;
+                return false;
             }
         }
     }
@@ -587,8 +579,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                         }
                     case 1: { break; }
                 }
-                bool returnValue = false;
-                return returnValue;
+                return false;
             }
         }
     }
@@ -689,8 +680,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                         }
                     case 1: { break; }
                 }
-                bool returnValue = false;
-                return returnValue;
+                return false;
             }
         }
     }
@@ -810,8 +800,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
                         }
                     case 1: { break; }
                 }
-                bool returnValue = false;
-                return returnValue;
+                return false;
             }
         }
     }

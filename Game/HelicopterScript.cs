@@ -185,7 +185,6 @@ public class HelicopterScript : UnityEngine.MonoBehaviour
 		{
 			return;
 		}
-		UnityEngine.GameObject theGO = myAudioSrc.gameObject;
-		UnityEngine.Object.Destroy(theGO);
+		UnityEngine.Object.Destroy(myAudioSrc.gameObject);
 	}
 }

@@ -984,8 +984,7 @@ public class HighScoresMenu : UnityEngine.MonoBehaviour
 			if (UnityEngine.Input.touchCount > 0) {
 				var myTouchEvent = UnityEngine.Input.GetTouch(0);
 				if (myTouchEvent.phase == UnityEngine.TouchPhase.Moved) {
-					var yy1 = myTouchEvent.deltaPosition.y;
-					deltaY = yy1 * touchSpeed * resistance;
+					deltaY = myTouchEvent.deltaPosition.y * touchSpeed * resistance;
 					// A drag may overshoot each edge by at most scrollMargin; resistance already
 					// slows it near that limit.
 					scrollVector = UnityEngine.Mathf.Clamp(scrollVector + deltaY, - (scrollMin + scrollMargin), (scrollMax + scrollMargin));

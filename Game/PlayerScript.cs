@@ -372,8 +372,7 @@ if (!myAudioSrc)
 {
 return;
 }
-GameObject gameObject = myAudioSrc.gameObject;
-UnityEngine.Object.Destroy(gameObject);
+UnityEngine.Object.Destroy(myAudioSrc.gameObject);
 }
 	
 	public virtual void clearExtras()
