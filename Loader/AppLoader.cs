@@ -46,7 +46,7 @@ public class AppLoader : MonoBehaviour {
         LoadingTexture.sprite = LoadingLogo;
         yield return new WaitForSeconds(0.5f);
         // Starts after 2.3 seconds of waits in total (0.2+0.2+0.2+0.2+0.4+0.4+0.2+0.5).
-        AsyncOperation async = Application.LoadLevelAsync("SaveBetsy");
+        Application.LoadLevelAsync("SaveBetsy");
     }
 
     private void playAudioClip(AudioClip clip, Vector3 position, float volume, bool loop, float killTime) {
@@ -55,7 +55,7 @@ public class AppLoader : MonoBehaviour {
         if (!electricityAudioSource) {
             GameObject container = new GameObject("electricityAudioSource");
             container.transform.position = transform.position;
-            electricityAudioSource = container.AddComponent<AudioSource>() as AudioSource;
+            electricityAudioSource = container.AddComponent<AudioSource>();
             electricityAudioSource.clip = clip;
             electricityAudioSource.loop = loop;
             electricityAudioSource.volume = volume;
