@@ -373,7 +373,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
 		yield return new UnityEngine.WaitForSeconds(2);
 	}
 
-	public virtual System.Collections.IEnumerator cowHitMeatFactory(MeatFactoryScript MeatFactoryScript, UnityEngine.Vector3 zoomPos)
+	public virtual System.Collections.IEnumerator cowHitMeatFactory(MeatFactoryScript meatFactoryScript, UnityEngine.Vector3 zoomPos)
 	{
 		if (CowDoesNotStop)
 		{
@@ -396,43 +396,43 @@ public partial class GameController : UnityEngine.MonoBehaviour
 		ThePlayerScript.thePlayer.position = new UnityEngine.Vector3(50, 0, 0);
 		// Each group of six rotations is +1.5, -1.5, -1.5, +1.5, +1.5, -1.5, which adds up to
 		// zero. The factory shakes and always ends at its original angle.
-		MeatFactoryScript.myTransform.Rotate(0, 0, 1.5f);
+		meatFactoryScript.myTransform.Rotate(0, 0, 1.5f);
 		yield return new UnityEngine.WaitForSeconds(0.15f);
-		MeatFactoryScript.myTransform.Rotate(0, 0, -1.5f);
+		meatFactoryScript.myTransform.Rotate(0, 0, -1.5f);
 		yield return new UnityEngine.WaitForSeconds(0.15f);
-		MeatFactoryScript.myTransform.Rotate(0, 0, -1.5f);
+		meatFactoryScript.myTransform.Rotate(0, 0, -1.5f);
 		yield return new UnityEngine.WaitForSeconds(0.15f);
-		MeatFactoryScript.myTransform.Rotate(0, 0, 1.5f);
+		meatFactoryScript.myTransform.Rotate(0, 0, 1.5f);
 		yield return new UnityEngine.WaitForSeconds(0.15f);
-		MeatFactoryScript.myTransform.Rotate(0, 0, 1.5f);
+		meatFactoryScript.myTransform.Rotate(0, 0, 1.5f);
 		yield return new UnityEngine.WaitForSeconds(0.15f);
-		MeatFactoryScript.myTransform.Rotate(0, 0, -1.5f);
+		meatFactoryScript.myTransform.Rotate(0, 0, -1.5f);
 		yield return new UnityEngine.WaitForSeconds(0.4f);
 		// The carcass rolls out between the first and second shake groups.
-		MeatFactoryScript.rollOutCarcass();
-		MeatFactoryScript.myTransform.Rotate(0, 0, 1.5f);
+		meatFactoryScript.rollOutCarcass();
+		meatFactoryScript.myTransform.Rotate(0, 0, 1.5f);
 		yield return new UnityEngine.WaitForSeconds(0.15f);
-		MeatFactoryScript.myTransform.Rotate(0, 0, -1.5f);
+		meatFactoryScript.myTransform.Rotate(0, 0, -1.5f);
 		yield return new UnityEngine.WaitForSeconds(0.15f);
-		MeatFactoryScript.myTransform.Rotate(0, 0, -1.5f);
+		meatFactoryScript.myTransform.Rotate(0, 0, -1.5f);
 		yield return new UnityEngine.WaitForSeconds(0.15f);
-		MeatFactoryScript.myTransform.Rotate(0, 0, 1.5f);
+		meatFactoryScript.myTransform.Rotate(0, 0, 1.5f);
 		yield return new UnityEngine.WaitForSeconds(0.15f);
-		MeatFactoryScript.myTransform.Rotate(0, 0, 1.5f);
+		meatFactoryScript.myTransform.Rotate(0, 0, 1.5f);
 		yield return new UnityEngine.WaitForSeconds(0.15f);
-		MeatFactoryScript.myTransform.Rotate(0, 0, -1.5f);
+		meatFactoryScript.myTransform.Rotate(0, 0, -1.5f);
 		yield return new UnityEngine.WaitForSeconds(0.4f);
-		MeatFactoryScript.myTransform.Rotate(0, 0, 1.5f);
+		meatFactoryScript.myTransform.Rotate(0, 0, 1.5f);
 		yield return new UnityEngine.WaitForSeconds(0.15f);
-		MeatFactoryScript.myTransform.Rotate(0, 0, -1.5f);
+		meatFactoryScript.myTransform.Rotate(0, 0, -1.5f);
 		yield return new UnityEngine.WaitForSeconds(0.15f);
-		MeatFactoryScript.myTransform.Rotate(0, 0, -1.5f);
+		meatFactoryScript.myTransform.Rotate(0, 0, -1.5f);
 		yield return new UnityEngine.WaitForSeconds(0.15f);
-		MeatFactoryScript.myTransform.Rotate(0, 0, 1.5f);
+		meatFactoryScript.myTransform.Rotate(0, 0, 1.5f);
 		yield return new UnityEngine.WaitForSeconds(0.15f);
-		MeatFactoryScript.myTransform.Rotate(0, 0, 1.5f);
+		meatFactoryScript.myTransform.Rotate(0, 0, 1.5f);
 		yield return new UnityEngine.WaitForSeconds(0.15f);
-		MeatFactoryScript.myTransform.Rotate(0, 0, -1.5f);
+		meatFactoryScript.myTransform.Rotate(0, 0, -1.5f);
 		yield return new UnityEngine.WaitForSeconds(0.15f);
 		ThePlayerScript.activatePlayer(false, false);
 		yield return new UnityEngine.WaitForSeconds(2.5f);
@@ -441,7 +441,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
 		gameIsOver(false);
 		yield return new UnityEngine.WaitForSeconds(2);
 		// The carcass is reset 2 seconds after game over, once the screen has faded.
-		MeatFactoryScript.resetCarcassPosition();
+		meatFactoryScript.resetCarcassPosition();
 	}
 
 	/// <summary>

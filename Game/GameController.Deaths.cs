@@ -222,7 +222,7 @@ public partial class GameController : MonoBehaviour
 		}
 	}
 	
-	IEnumerator produceMeat(MeatFactoryScript MeatFactoryScript, Vector3 zoomPos) {
+	IEnumerator produceMeat(MeatFactoryScript meatFactoryScript, Vector3 zoomPos) {
 		if (CowDoesNotStop) {
 			BounceCow();
 			yield break;
@@ -249,47 +249,47 @@ public partial class GameController : MonoBehaviour
 			
 			// Each shake burst leaves the factory at its starting angle: +1.5, -1.5, -1.5, +1.5,
 			// +1.5, -1.5 degrees sum to zero.
-			MeatFactoryScript.myTransform.Rotate(0,0,1.5f);
+			meatFactoryScript.myTransform.Rotate(0,0,1.5f);
 			yield return new WaitForSeconds(0.15f);
-			MeatFactoryScript.myTransform.Rotate(0,0,-1.5f);
+			meatFactoryScript.myTransform.Rotate(0,0,-1.5f);
 			yield return new WaitForSeconds(0.15f);
-			MeatFactoryScript.myTransform.Rotate(0,0,-1.5f);
+			meatFactoryScript.myTransform.Rotate(0,0,-1.5f);
 			yield return new WaitForSeconds(0.15f);
-			MeatFactoryScript.myTransform.Rotate(0,0,1.5f);
+			meatFactoryScript.myTransform.Rotate(0,0,1.5f);
 			yield return new WaitForSeconds(0.15f);
-			MeatFactoryScript.myTransform.Rotate(0,0,1.5f);
+			meatFactoryScript.myTransform.Rotate(0,0,1.5f);
 			yield return new WaitForSeconds(0.15f);
-			MeatFactoryScript.myTransform.Rotate(0,0,-1.5f);
+			meatFactoryScript.myTransform.Rotate(0,0,-1.5f);
 			yield return new WaitForSeconds(0.4f);
 			
 			// The carcass rolls out between the first and second shake bursts.
-			MeatFactoryScript.rollOutCarcass();
+			meatFactoryScript.rollOutCarcass();
 			
 			
-			MeatFactoryScript.myTransform.Rotate(0,0,1.5f);
+			meatFactoryScript.myTransform.Rotate(0,0,1.5f);
 			yield return new WaitForSeconds(0.15f);
-			MeatFactoryScript.myTransform.Rotate(0,0,-1.5f);
+			meatFactoryScript.myTransform.Rotate(0,0,-1.5f);
 			yield return new WaitForSeconds(0.15f);
-			MeatFactoryScript.myTransform.Rotate(0,0,-1.5f);
+			meatFactoryScript.myTransform.Rotate(0,0,-1.5f);
 			yield return new WaitForSeconds(0.15f);
-			MeatFactoryScript.myTransform.Rotate(0,0,1.5f);
+			meatFactoryScript.myTransform.Rotate(0,0,1.5f);
 			yield return new WaitForSeconds(0.15f);
-			MeatFactoryScript.myTransform.Rotate(0,0,1.5f);
+			meatFactoryScript.myTransform.Rotate(0,0,1.5f);
 			yield return new WaitForSeconds(0.15f);
-			MeatFactoryScript.myTransform.Rotate(0,0,-1.5f);
+			meatFactoryScript.myTransform.Rotate(0,0,-1.5f);
 			yield return new WaitForSeconds(0.4f);			
 			
-			MeatFactoryScript.myTransform.Rotate(0,0,1.5f);
+			meatFactoryScript.myTransform.Rotate(0,0,1.5f);
 			yield return new WaitForSeconds(0.15f);
-			MeatFactoryScript.myTransform.Rotate(0,0,-1.5f);
+			meatFactoryScript.myTransform.Rotate(0,0,-1.5f);
 			yield return new WaitForSeconds(0.15f);
-			MeatFactoryScript.myTransform.Rotate(0,0,-1.5f);
+			meatFactoryScript.myTransform.Rotate(0,0,-1.5f);
 			yield return new WaitForSeconds(0.15f);
-			MeatFactoryScript.myTransform.Rotate(0,0,1.5f);
+			meatFactoryScript.myTransform.Rotate(0,0,1.5f);
 			yield return new WaitForSeconds(0.15f);
-			MeatFactoryScript.myTransform.Rotate(0,0,1.5f);
+			meatFactoryScript.myTransform.Rotate(0,0,1.5f);
 			yield return new WaitForSeconds(0.15f);
-			MeatFactoryScript.myTransform.Rotate(0,0,-1.5f);
+			meatFactoryScript.myTransform.Rotate(0,0,-1.5f);
 			yield return new WaitForSeconds(0.15f);
 			
 			ThePlayerScript.activatePlayer(false,false);
@@ -305,7 +305,7 @@ public partial class GameController : MonoBehaviour
 			
 			
 			// The carcass is reset 2 s after game over, while that screen is already up.
-			MeatFactoryScript.resetCarcassPosition();
+			meatFactoryScript.resetCarcassPosition();
 		}
 	}
 	
