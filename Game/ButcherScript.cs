@@ -197,30 +197,29 @@ public class ButcherScript : MonoBehaviour{
     /// </summary>
     public virtual void setButcherMaterial(float matNo){
 
-        var matNum = matNo;
-		if(matNum == 1){
+		if(matNo == 1){
 			ButcherImage.GetComponent<Renderer>().material = Butcher1;
-		}else if(matNum == 2){
+		}else if(matNo == 2){
 			ButcherImage.GetComponent<Renderer>().material = Butcher2;
-		}else if(matNum == 3){
+		}else if(matNo == 3){
 			ButcherImage.GetComponent<Renderer>().material = Butcher3;
-        }else if (matNum == 4)
+        }else if (matNo == 4)
         {
             ButcherImage.GetComponent<Renderer>().material = Butcher4;
         }
-        else if (matNum == 5)
+        else if (matNo == 5)
         {
             ButcherImage.GetComponent<Renderer>().material = Butcher5;
         }
-        else if (matNum == 6)
+        else if (matNo == 6)
         {
             ButcherImage.GetComponent<Renderer>().material = Butcher6;
         }
-        else if (matNum == 7)
+        else if (matNo == 7)
         {
             ButcherImage.GetComponent<Renderer>().material = Butcher7;
         }
-        else if (matNum == 8)
+        else if (matNo == 8)
         {
             ButcherImage.GetComponent<Renderer>().material = Butcher8;
         }

@@ -421,36 +421,35 @@ public partial class GameController : MonoBehaviour
         {
             // A code not in this list leaves languageCodeSub unchanged, so the images keep showing
             // the previous language.
-            string languageCode = CurrentLanguageCode;
-            if (languageCode == "EN") {
+            if (CurrentLanguageCode == "EN") {
                 languageCodeSub = 0;
                 MainMenuLanguageText.text = Language.Get("ENGLISH");
             }
-            else if (languageCode == "ZH") {
+            else if (CurrentLanguageCode == "ZH") {
                 languageCodeSub = 1;
                 MainMenuLanguageText.text = Language.Get("CHINESE");
             }
-            else if (languageCode == "DE") {
+            else if (CurrentLanguageCode == "DE") {
                 languageCodeSub = 2;
                 MainMenuLanguageText.text = Language.Get("GERMAN");
             }
-            else if (languageCode == "FR") {
+            else if (CurrentLanguageCode == "FR") {
                 languageCodeSub = 3;
                 MainMenuLanguageText.text = Language.Get("FRENCH");
             }
-            else if (languageCode == "IT") {
+            else if (CurrentLanguageCode == "IT") {
                 languageCodeSub = 4;
                 MainMenuLanguageText.text = Language.Get("ITALIAN");
             }
-            else if (languageCode == "ES") {
+            else if (CurrentLanguageCode == "ES") {
                 languageCodeSub = 5;
                 MainMenuLanguageText.text = Language.Get("SPANISH");
             }
-            else if (languageCode == "KO") {
+            else if (CurrentLanguageCode == "KO") {
                 languageCodeSub = 6;
                 MainMenuLanguageText.text = Language.Get("KOREAN");
             }
-            else if (languageCode == "JA") {
+            else if (CurrentLanguageCode == "JA") {
                 languageCodeSub = 7;
                 MainMenuLanguageText.text = Language.Get("JAPANESE");
             }

@@ -101,43 +101,42 @@ public partial class GameController : MonoBehaviour {
 			TimesLeftText.text = " ";
 			updatePlaysLeftText();
 			disableAds();
-			string languageCode = CurrentLanguageCode;
-			if (languageCode == "EN") {
+			if (CurrentLanguageCode == "EN") {
 				languageCodeSub = 0;
 				MainMenuLanguageText.text = Language.Get("ENGLISH");
 				StartCoroutine_Auto(ShowMessage("Game Purchased", string.Empty, "Thanks for your purchase! Ads have been removed and you now have unlimited plays!", 0f, 6f, "MessageBackground"));
 			}
-			else if (languageCode == "ZH") {
+			else if (CurrentLanguageCode == "ZH") {
 				languageCodeSub = 1;
 				MainMenuLanguageText.text = Language.Get("CHINESE");
 				StartCoroutine_Auto(ShowMessage("购买游戏", string.Empty, "感谢您购买的游戏 广告已被删除 您现在有无限的戏剧！", 0f, 6f, "MessageBackground"));
 			}
-			else if (languageCode == "DE") {
+			else if (CurrentLanguageCode == "DE") {
 				languageCodeSub = 2;
 				MainMenuLanguageText.text = Language.Get("GERMAN");
 				StartCoroutine_Auto(ShowMessage("Spiel gekauft", string.Empty, "Vielen Dank für den Kauf des Spiels! Anzeigen wurden entfernt, und Sie haben jetzt unbegrenzt!", 0f, 6f, "MessageBackground"));
 			}
-			else if (languageCode == "FR") {
+			else if (CurrentLanguageCode == "FR") {
 				languageCodeSub = 3;
 				MainMenuLanguageText.text = Language.Get("FRENCH");
 				StartCoroutine_Auto(ShowMessage("jeu acheté", string.Empty, "Nous vous remercions d'avoir acheté le jeu! Annonces ont été supprimées et vous avez maintenant des jeux illimités!", 0f, 6f, "MessageBackground"));
 			}
-			else if (languageCode == "IT") {
+			else if (CurrentLanguageCode == "IT") {
 				languageCodeSub = 4;
 				MainMenuLanguageText.text = Language.Get("ITALIAN");
 				StartCoroutine_Auto(ShowMessage("gioco acquistato", string.Empty, "Grazie per aver acquistato il gioco! Annunci sono stati rimossi e ora avete giochi senza limiti!", 0f, 6f, "MessageBackground"));
 			}
-			else if (languageCode == "ES") {
+			else if (CurrentLanguageCode == "ES") {
 				languageCodeSub = 5;
 				MainMenuLanguageText.text = Language.Get("SPANISH");
 				StartCoroutine_Auto(ShowMessage("juego comprado", string.Empty, "Gracias por comprar el juego! Anuncios han sido retirados y ahora tiene jugadas ilimitadas !", 0f, 6f, "MessageBackground"));
 			}
-			else if (languageCode == "KO") {
+			else if (CurrentLanguageCode == "KO") {
 				languageCodeSub = 6;
 				MainMenuLanguageText.text = Language.Get("KOREAN");
 				StartCoroutine_Auto(ShowMessage("게임 구매", string.Empty, "게임을 구입해 주셔서 감사합니다! 광고는 제거 된 당신은 지금 무제한 재생 이!", 0f, 5f, "MessageBackground"));
 			}
-			else if (languageCode == "JA") {
+			else if (CurrentLanguageCode == "JA") {
 				languageCodeSub = 7;
 				MainMenuLanguageText.text = Language.Get("JAPANESE");
 				StartCoroutine_Auto(ShowMessage("ゲーム購入", string.Empty, "ゲームをお買い上げいただき、 誠にありがとうございます 広告が削除されている、 あなたは今、無制限の演劇を持っています！", 0f, 5f, "MessageBackground"));

@@ -250,31 +250,30 @@ public partial class GameController : MonoBehaviour
 		GuiTextObj.font = currentLocalizeFont;
 		float textDelay = 14;
 		TextureMapScript myTexMapScript = null;
-		string curLangCode = CurrentLanguageCode;
 		// languageCodeSub runs 0 to 7 and selects the image set for each language. An unlisted
 		// code leaves the previous value.
-		if (curLangCode == "EN") {
+		if (CurrentLanguageCode == "EN") {
 			languageCodeSub = 0;
 			MainMenuLanguageText.text = Language.Get ("ENGLISH");
-		} else if (curLangCode == "ZH") {
+		} else if (CurrentLanguageCode == "ZH") {
 			languageCodeSub = 1;
 			MainMenuLanguageText.text = Language.Get ("CHINESE");
-		} else if (curLangCode == "DE") {
+		} else if (CurrentLanguageCode == "DE") {
 			languageCodeSub = 2;
 			MainMenuLanguageText.text = Language.Get ("GERMAN");
-		} else if (curLangCode == "FR") {
+		} else if (CurrentLanguageCode == "FR") {
 			languageCodeSub = 3;
 			MainMenuLanguageText.text = Language.Get ("FRENCH");
-		} else if (curLangCode == "IT") {
+		} else if (CurrentLanguageCode == "IT") {
 			languageCodeSub = 4;
 			MainMenuLanguageText.text = Language.Get ("ITALIAN");
-		} else if (curLangCode == "ES") {
+		} else if (CurrentLanguageCode == "ES") {
 			languageCodeSub = 5;
 			MainMenuLanguageText.text = Language.Get ("SPANISH");
-		} else if (curLangCode == "KO") {
+		} else if (CurrentLanguageCode == "KO") {
 			languageCodeSub = 6;
 			MainMenuLanguageText.text = Language.Get ("KOREAN");
-		} else if (curLangCode == "JA") {
+		} else if (CurrentLanguageCode == "JA") {
 			languageCodeSub = 7;
 			MainMenuLanguageText.text = Language.Get ("JAPANESE");
 		}
@@ -447,36 +446,35 @@ public partial class GameController : MonoBehaviour
 			// appears in the current language. No game starts.
 			if (timesLeft <= 0 && GamePurchased == 0) {
 				playBoing ();
-				string curLangCode = CurrentLanguageCode;
-				if (curLangCode == "EN") {
+				if (CurrentLanguageCode == "EN") {
 					languageCodeSub = 0;
 					MainMenuLanguageText.text = Language.Get ("ENGLISH");
 					StartCoroutine (ShowMessage ("Out Of Plays", "", "Earn plays by pressing more plays or purchase the game for unlimited plays.", 0, 7, "MessageBackground"));
-				} else if (curLangCode == "ZH") {
+				} else if (CurrentLanguageCode == "ZH") {
 					languageCodeSub = 1;
 					MainMenuLanguageText.text = Language.Get ("CHINESE");
 					StartCoroutine (ShowMessage ("出戏剧", "", "无戏剩余 赚取更多收益按更多 放或购买游戏无限播放。", 1, 4, "MessageBackground"));
-				} else if (curLangCode == "DE") {
+				} else if (CurrentLanguageCode == "DE") {
 					languageCodeSub = 2;
 					MainMenuLanguageText.text = Language.Get ("GERMAN");
 					StartCoroutine (ShowMessage ("Out Of Spielt", "", "Keine Spiele Rest. Mehr verdienen durch mehr Spiele Pressen oder Kauf das Spiel für unbegrenzte Spiele .", 0, 7, "MessageBackground"));
-				} else if (curLangCode == "FR") {
+				} else if (CurrentLanguageCode == "FR") {
 					languageCodeSub = 3;
 					MainMenuLanguageText.text = Language.Get ("FRENCH");
 					StartCoroutine (ShowMessage ("Out Of Plays", "", "Aucune Plays restante. Gagnez plus en appuyant sur Plus Plays ou Acheter le jeu illimité Plays .", 0, 7, "MessageBackground"));
-				} else if (curLangCode == "IT") {
+				} else if (CurrentLanguageCode == "IT") {
 					languageCodeSub = 4;
 					MainMenuLanguageText.text = Language.Get ("ITALIAN");
 					StartCoroutine (ShowMessage ("Fuori dei giochi", "", "No riproduzioni residue. Guadagnare di più si preme più ascolti no acquistare il gioco per illimitato gioca.", 0, 7, "MessageBackground"));
-				} else if (curLangCode == "ES") {
+				} else if (CurrentLanguageCode == "ES") {
 					languageCodeSub = 5;
 					MainMenuLanguageText.text = Language.Get ("SPANISH");
 					StartCoroutine (ShowMessage ("Fuera de las obras", "", "Sin reproducciones restantes. Gane Más oprimiendo Más Reproduce o Comprar Juego de ilimitado juegue.", 0, 7, "MessageBackground"));
-				} else if (curLangCode == "KO") {
+				} else if (CurrentLanguageCode == "KO") {
 					languageCodeSub = 6;
 					MainMenuLanguageText.text = Language.Get ("KOREAN");
 					StartCoroutine (ShowMessage ("재생 의 아웃", "", "어떤 연극 이 남은 없습니다. 더 재생 을 눌러 추가 적립 또는 무제한 재생 을위한게임 을 구입합니다.", 0, 7, "MessageBackground"));
-				} else if (curLangCode == "JA") {
+				} else if (CurrentLanguageCode == "JA") {
 					languageCodeSub = 7;
 					MainMenuLanguageText.text = Language.Get ("JAPANESE");
 					StartCoroutine (ShowMessage ("演劇のアウト", "", "なし劇は残りません 詳細プレイズを押すことにより さらにポイントを獲得しましょう\u200B\u200Bか 無制限の演劇のためのゲ ームを購入します。", 0, 7, "MessageBackground"));

@@ -61,53 +61,52 @@ public partial class GameController : MonoBehaviour
 			updatePlaysLeftText();
 			MainMenuTimesLeftText.enabled = true;
 		}
-		string currLangTemp = CurrentLanguageCode;
-		if(currLangTemp == "EN")
+		if(CurrentLanguageCode == "EN")
 		{
 			languageCodeSub = 0;
 			MainMenuLanguageText.text = Language.Get("ENGLISH");
 			VeganMeatsText.text = "Vegan\nMeats";
 			VeganMeatsText.color = Color.white;
 		}
-		else if(currLangTemp == "ZH")
+		else if(CurrentLanguageCode == "ZH")
 		{
 			languageCodeSub = 1;
 			MainMenuLanguageText.text = Language.Get("CHINESE");
 			VeganMeatsText.text = "素食肉\n类ç±»";
 
 		}
-		else if(currLangTemp == "DE")
+		else if(CurrentLanguageCode == "DE")
 		{
 			languageCodeSub = 2;
 			MainMenuLanguageText.text = Language.Get("GERMAN");
 			VeganMeatsText.text = "Vegan\nMeats";
 
 		}
-		else if(currLangTemp == "FR")
+		else if(CurrentLanguageCode == "FR")
 		{
 			languageCodeSub = 3;
 			MainMenuLanguageText.text = Language.Get("FRENCH");
 			VeganMeatsText.text = "Vegan\nMeats";
 		}
-		else if(currLangTemp == "IT")
+		else if(CurrentLanguageCode == "IT")
 		{
 			languageCodeSub = 4;
 			MainMenuLanguageText.text = Language.Get("ITALIAN");
 			VeganMeatsText.text = "Vegan\nCarni";
 		}
-		else if(currLangTemp == "ES")
+		else if(CurrentLanguageCode == "ES")
 		{
 			languageCodeSub = 5;
 			MainMenuLanguageText.text = Language.Get("SPANISH");
 			VeganMeatsText.text = "Veganos\nCarnes";
 		}
-		else if(currLangTemp == "KO")
+		else if(CurrentLanguageCode == "KO")
 		{
 			languageCodeSub = 6;
 			MainMenuLanguageText.text = Language.Get("KOREAN");
 			VeganMeatsText.text = "채식\n고기ê¸°";
 		}
-		else if(currLangTemp == "JA")
+		else if(CurrentLanguageCode == "JA")
 		{
 			languageCodeSub = 7;
 			MainMenuLanguageText.text = Language.Get("JAPANESE");
@@ -503,15 +502,14 @@ public partial class GameController : MonoBehaviour
 			PurchaseNoAdsText.gameObject.SetActive(true);
 			MainMenuTimesLeftText.gameObject.SetActive(false);
 
-			string currLangTemp = CurrentLanguageCode;
-			if(currLangTemp == "EN")
+			if(CurrentLanguageCode == "EN")
 			{
 				languageCodeSub = 0;
 				MainMenuLanguageText.text = Language.Get("ENGLISH");
 				MainMenuMoreLivesText.text = "Why did\nthe cow\ncross\nthe road?";
 				PurchaseNoAdsText.text = "To get\nto the\nudder\nside!";
 			}
-			else if(currLangTemp == "ZH")
+			else if(CurrentLanguageCode == "ZH")
 			{
 				languageCodeSub = 1;
 				MainMenuLanguageText.text = Language.Get("CHINESE");
@@ -519,7 +517,7 @@ public partial class GameController : MonoBehaviour
 				PurchaseNoAdsText.text = "要获得\n乳房侧!";
 
 			}
-			else if(currLangTemp == "DE")
+			else if(CurrentLanguageCode == "DE")
 			{
 				languageCodeSub = 2;
 				MainMenuLanguageText.text = Language.Get("GERMAN");
@@ -527,35 +525,35 @@ public partial class GameController : MonoBehaviour
 				PurchaseNoAdsText.text = "Um auf\ndie Euter\nSeite!";
 
 			}
-			else if(currLangTemp == "FR")
+			else if(CurrentLanguageCode == "FR")
 			{
 				languageCodeSub = 3;
 				MainMenuLanguageText.text = Language.Get("FRENCH");
 				MainMenuMoreLivesText.text = "Pourquoi la\nvache traverser\nla route?";
 				PurchaseNoAdsText.text = "Pour arriver\nà côté\ndu pis!";
 			}
-			else if(currLangTemp == "IT")
+			else if(CurrentLanguageCode == "IT")
 			{
 				languageCodeSub = 4;
 				MainMenuLanguageText.text = Language.Get("ITALIAN");
 				MainMenuMoreLivesText.text = "Perché la\nmucca attraversare\nla strada?";
 				PurchaseNoAdsText.text = "Per arrivare\nal lato\ndella mammella!";
 			}
-			else if(currLangTemp == "ES")
+			else if(CurrentLanguageCode == "ES")
 			{
 				languageCodeSub = 5;
 				MainMenuLanguageText.text = Language.Get("SPANISH");
 				MainMenuMoreLivesText.text = "¿Por qué\nla vaca cruzó\nla carretera?";
 				PurchaseNoAdsText.text = "Para llegar\nal lado de\nla ubre!";
 			}
-			else if(currLangTemp == "KO")
+			else if(CurrentLanguageCode == "KO")
 			{
 				languageCodeSub = 6;
 				MainMenuLanguageText.text = Language.Get("KOREAN");
 				MainMenuMoreLivesText.text = "왜 소 는 길\n을 건너 나요?";
 				PurchaseNoAdsText.text = "유방 측에\n얻으려면!";
 			}
-			else if(currLangTemp == "JA")
+			else if(CurrentLanguageCode == "JA")
 			{
 				languageCodeSub = 7;
 				MainMenuLanguageText.text = Language.Get("JAPANESE");
@@ -566,15 +564,14 @@ public partial class GameController : MonoBehaviour
 		}
 		else if(GamePurchased == 0)
 		{
-			string currLangTemp2 = CurrentLanguageCode;
-			if(currLangTemp2 == "EN")
+			if(CurrentLanguageCode == "EN")
 			{
 				languageCodeSub = 0;
 				MainMenuLanguageText.text = Language.Get("ENGLISH");
 				PurchaseNoAdsText.text = "No\nAds!";
 				MainMenuMoreLivesText.text = "Five\nMore\nPlays!";
 			}
-			else if(currLangTemp2 == "ZH")
+			else if(CurrentLanguageCode == "ZH")
 			{
 				languageCodeSub = 1;
 				MainMenuLanguageText.text = Language.Get("CHINESE");
@@ -582,7 +579,7 @@ public partial class GameController : MonoBehaviour
 				MainMenuMoreLivesText.text = "五个戏剧!";
 
 			}
-			else if(currLangTemp2 == "DE")
+			else if(CurrentLanguageCode == "DE")
 			{
 				languageCodeSub = 2;
 				MainMenuLanguageText.text = Language.Get("GERMAN");
@@ -590,35 +587,35 @@ public partial class GameController : MonoBehaviour
 				MainMenuMoreLivesText.text = "Fünf\nmehr\nLeben!";
 
 			}
-			else if(currLangTemp2 == "FR")
+			else if(CurrentLanguageCode == "FR")
 			{
 				languageCodeSub = 3;
 				MainMenuLanguageText.text = Language.Get("FRENCH");
 				PurchaseNoAdsText.text = "Pas de\npubs!";
 				MainMenuMoreLivesText.text = "Cinq\nPlus\nPlays!";
 			}
-			else if(currLangTemp2 == "IT")
+			else if(CurrentLanguageCode == "IT")
 			{
 				languageCodeSub = 4;
 				MainMenuLanguageText.text = Language.Get("ITALIAN");
 				PurchaseNoAdsText.text = "Nessuna\npubblicità!";
 				MainMenuMoreLivesText.text = "Cinque\npiù\nascolti!";
 			}
-			else if(currLangTemp2 == "ES")
+			else if(CurrentLanguageCode == "ES")
 			{
 				languageCodeSub = 5;
 				MainMenuLanguageText.text = Language.Get("SPANISH");
 				PurchaseNoAdsText.text = "Sin\nanuncios!";
 				MainMenuMoreLivesText.text = "Cinco\nmás\njugadas!";
 			}
-			else if(currLangTemp2 == "KO")
+			else if(CurrentLanguageCode == "KO")
 			{
 				languageCodeSub = 6;
 				MainMenuLanguageText.text = Language.Get("KOREAN");
 				PurchaseNoAdsText.text = "어떤 광고 가\n없습니다!";
 				MainMenuMoreLivesText.text = "다섯 더\n재생!";
 			}
-			else if(currLangTemp2 == "JA")
+			else if(CurrentLanguageCode == "JA")
 			{
 				languageCodeSub = 7;
 				MainMenuLanguageText.text = Language.Get("JAPANESE");

@@ -630,9 +630,7 @@ public partial class GameController : MonoBehaviour {
 
 	public virtual AudioSource playHelicopter() {
 
-		var theSound = playAudioClip (HelicopterAudio, new Vector3(0, 0, 0), SoundFXVolume, true);
-
-		return theSound;
+		return playAudioClip (HelicopterAudio, new Vector3(0, 0, 0), SoundFXVolume, true);
 		
 	}	
 

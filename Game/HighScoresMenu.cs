@@ -327,8 +327,7 @@ public class HighScoresMenu : UnityEngine.MonoBehaviour
 				StartCoroutine(CloseWindow());
 			}
 			drawTextureClipped2(134 * screenWidthMod, 327 * screenHeightMod, 259 + GameControllerScript.languageCodeSub * 16);
-			var currentLevel = menuLevel;
-			if (currentLevel == StartMenuLevel.Local) {
+			if (menuLevel == StartMenuLevel.Local) {
 				if (showingStats) {
 					createdWindow = UnityEngine.GUI.Window(0, windowRect, CreateWindowLocalStats, "");
 				}
@@ -350,7 +349,7 @@ public class HighScoresMenu : UnityEngine.MonoBehaviour
 					UnityEngine.GUI.Button(new UnityEngine.Rect(nubPosition.x, nubPosition.y, 12, 25), "");
 				}
 			}
-			else if (currentLevel == StartMenuLevel.Global) {
+			else if (menuLevel == StartMenuLevel.Global) {
 				createdWindow = UnityEngine.GUI.Window(0, windowRect, CreateWindowGlobal, "");
 				if (izSkrollin) {
 					// Unlike the Local branch, this x offset of 13 is not scaled by

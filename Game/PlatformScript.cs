@@ -173,18 +173,16 @@ public class PlatformScript : MonoBehaviour
 				playerScript.pogoStickBounceCount = playerScript.pogoStickBounceCount + 1;
 				if (playerScript.pogoStickBounceCount > playerScript.pogoStickMaxBounces) {
 					playerScript.dropPogoStick(true);
-					var bounceVel = BounceVelocity;
 					var velocity = other.GetComponent<Rigidbody>().velocity;
-					velocity.y = bounceVel;
+					velocity.y = BounceVelocity;
 					other.GetComponent<Rigidbody>().velocity = velocity;
 					GameControllerScript.playBounce();
 				} else {
 					StartCoroutine(playerScript.showPogoStickBounce());
 					GameControllerScript.playPogoStick();
 					if (!other.GetComponent<Rigidbody>().isKinematic){
-						var pogoVel = pogoStickVelocity;
 						var velocity = other.GetComponent<Rigidbody>().velocity;
-						velocity.y = pogoVel;
+						velocity.y = pogoStickVelocity;
 						other.GetComponent<Rigidbody>().velocity = velocity;
 					}
 				}
@@ -192,9 +190,8 @@ public class PlatformScript : MonoBehaviour
 				GameControllerScript.playBounce();
 				
 				if (!other.GetComponent<Rigidbody>().isKinematic){
-					var bounceVel = BounceVelocity;
 					var velocity = other.GetComponent<Rigidbody>().velocity;
-					velocity.y = bounceVel;
+					velocity.y = BounceVelocity;
 					other.GetComponent<Rigidbody>().velocity = velocity;
 				}
 			}
@@ -326,38 +323,37 @@ public class PlatformScript : MonoBehaviour
 	/// Slot numbers outside 1 to 16 leave the current material unchanged.
 	/// </summary>
 	public void setPlatformMaterial(float matNo ) {
-		var temp = matNo;
-			if (temp == 1)
+			if (matNo == 1)
 			myImage.GetComponent<Renderer>().material = Platform1;
-		else if (temp == 2)
+		else if (matNo == 2)
 			myImage.GetComponent<Renderer>().material = Platform2;
-		else if (temp == 3)
+		else if (matNo == 3)
 			myImage.GetComponent<Renderer>().material = Platform3;
-		else if (temp == 4)
+		else if (matNo == 4)
 			myImage.GetComponent<Renderer>().material = Platform4;
-		else if (temp == 5)
+		else if (matNo == 5)
 			myImage.GetComponent<Renderer>().material = Platform5;
-		else if (temp == 6)
+		else if (matNo == 6)
 			myImage.GetComponent<Renderer>().material = Platform6;
-		else if (temp == 7)
+		else if (matNo == 7)
 			myImage.GetComponent<Renderer>().material = Platform7;
-		else if (temp == 8)
+		else if (matNo == 8)
 			myImage.GetComponent<Renderer>().material = Platform8;
-		else if (temp == 9)
+		else if (matNo == 9)
 			myImage.GetComponent<Renderer>().material = Platform9;
-		else if (temp == 10)
+		else if (matNo == 10)
 			myImage.GetComponent<Renderer>().material = Platform10;
-		else if (temp == 11)
+		else if (matNo == 11)
 			myImage.GetComponent<Renderer>().material = Platform11;
-		else if (temp == 12)
+		else if (matNo == 12)
 			myImage.GetComponent<Renderer>().material = Platform12;
-		else if (temp == 13)
+		else if (matNo == 13)
 			myImage.GetComponent<Renderer>().material = Platform13;
-		else if (temp == 14)
+		else if (matNo == 14)
 			myImage.GetComponent<Renderer>().material = Platform14;
-		else if (temp == 15)
+		else if (matNo == 15)
 			myImage.GetComponent<Renderer>().material = Platform15;
-		else if (temp == 16)
+		else if (matNo == 16)
 			myImage.GetComponent<Renderer>().material = Platform16;
 	}
 
