@@ -67,11 +67,6 @@ using System.Collections;
         public virtual IEnumerator inAppListenForResponse(string purchaseType)
         {
             float startCheckTime = Time.realtimeSinceStartup;
-            string[] retInfo = null;
-            string[] curInfo = null;
-            string prizeString = null;
-            int tempCnt;
-            bool prizePurchased;
             
             // The status is cleared before the purchase starts, so an earlier result is not read
             // as this one. The purchaser sets 1 for success, and any other nonzero value leaves
@@ -183,11 +178,6 @@ using System.Collections;
         public virtual IEnumerator inAppListenForHandleResponse(string handleResponse)
         {
             float startCheckTime = Time.realtimeSinceStartup;
-            string[] retInfo = null;
-            string[] curInfo = null;
-            string prizeString = null;
-            int tempCnt;
-            bool prizePurchased;
             
             // Same reset-then-poll pattern as the purchase. The ad script is expected to set 1
             // when the ad was finished and 2 when it was not, and only 1 grants plays.
@@ -250,7 +240,6 @@ using System.Collections;
                 buttonCheckCtr = 0;
                 if (hitButton(HowToPlayButtonBack, true))
                 {
-                    bool isMenu = true;
                     StartCoroutine(closeHowToPlay());
                     StartCoroutine(buttonClicked(true, HowToPlayButtonBack));
                 }
@@ -397,16 +386,13 @@ using System.Collections;
             if(buttonCheckCtr >= buttonCheckMax)
             {
                 buttonCheckCtr = 0;
-                bool isMenu;
                 if (hitButton(ResetHighScoresButtonYes, false))
                 {
-                    isMenu = true;
                     StartCoroutine(resetHighScores());
                     StartCoroutine(buttonClicked(true, ResetHighScoresButtonYes));
                 }
                 if (hitButton(ResetHighScoresButtonNo, true))
                 {
-                    isMenu = true;
                     StartCoroutine(closeResetHighScores());
                     StartCoroutine(buttonClicked(true, ResetHighScoresButtonNo));
                 }

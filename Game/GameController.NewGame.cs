@@ -120,7 +120,6 @@ public partial class GameController : MonoBehaviour
         TotalRowsShown = 0;
         TotalRowsRemoved = 0;
         LastRowUsedForGroup = 0;
-        int holdMinHeight = 0;
         HoldCurRow = 0;
         float ScenestartX = ThePlayer.position.x;
         MainCameraScript.resetCamera();
@@ -239,9 +238,7 @@ public partial class GameController : MonoBehaviour
         generateGameObjectsArray();
         nextHazardPositionY = -1;
         CurObjSub = 0;
-        bool foundObject;
         
-        foundObject = false;
         
         // The rows from 1 through LastRowOffset + TopRowOffset are shown at once so the screen is
         // filled before the player appears. CurArrayTopRowNo then records the highest row shown.
@@ -416,7 +413,6 @@ public partial class GameController : MonoBehaviour
         PlayerPrefs.SetString("CurrentLanguageCode", CurrentLanguageCode);
         currentLocalizeFont = (Font)Language.GetAsset("font");
         GuiTextObj.font = currentLocalizeFont;
-        float theFontSize = 14;
         TextureMapScript textureScript = null;
         {
             // A code not in this list leaves languageCodeSub unchanged, so the images keep showing
@@ -724,7 +720,6 @@ public partial class GameController : MonoBehaviour
                 TopHeight = ThePlayer.position.y;
             }
             noOfTouches = Input.touchCount;
-            bool mousePressed;
             Vector3 fireFrom;
             if (noOfTouches > 0)
             {
@@ -742,7 +737,6 @@ public partial class GameController : MonoBehaviour
                             // The touch ray is projected to the camera's distance along z, then
                             // moved onto the player's plane.
                             moveTo = ray.GetPoint(Mathf.Abs(MainCameraTransform.position.z));
-                            mousePressed = true;
                             moveTo.z = ThePlayer.position.z;
                             fireFrom = moveTo;
                             fireShot(moveTo);

@@ -43,7 +43,6 @@ public partial class GameController : MonoBehaviour
 		TotalRowsShown = 0;
 		TotalRowsRemoved = 0;
 		LastRowUsedForGroup = 0;
-		int playerCtr = 0;
 		HoldCurRow = 0;
 		// The player's current x is read before the camera and objects are reset.
 		float playerStartingXPos = ThePlayer.position.x;
@@ -193,7 +192,6 @@ public partial class GameController : MonoBehaviour
 		generateGameObjectsArray ();
 		nextHazardPositionY = -1;
 		CurObjSub = 0;
-		bool brandNewLevel = false;
 		// Rows 1 through LastRowOffset + TopRowOffset are shown before the player appears, so the
 		// screen is filled at start.
 		for (i = 1; i <= LastRowOffset + TopRowOffset; i += 1) {		
@@ -248,7 +246,6 @@ public partial class GameController : MonoBehaviour
 		PlayerPrefs.SetString ("CurrentLanguageCode", CurrentLanguageCode);
 		currentLocalizeFont = (Font)Language.GetAsset ("font");
 		GuiTextObj.font = currentLocalizeFont;
-		float textDelay = 14;
 		TextureMapScript myTexMapScript = null;
 		// languageCodeSub runs 0 to 7 and selects the image set for each language. An unlisted
 		// code leaves the previous value.
