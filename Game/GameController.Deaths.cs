@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 public partial class GameController : MonoBehaviour
 {
-	IEnumerator Bull_Attack(TRexScript trexScript, Vector3 zoomPos) {
+	IEnumerator chewedByTRex(TRexScript trexScript, Vector3 zoomPos) {
 		// While CowDoesNotStop is set the hazard only bounces the cow, and none of the death
 		// bookkeeping below runs.
 		if (CowDoesNotStop) {
