@@ -33,7 +33,7 @@ public class Game
         EngineHost.Scenes[MainScene.Name] = MainScene.Build;
         // An error that repeats every frame is shown once.
         EngineHost.Reported += what => { if (!what.StartsWith("error") || errorsShown.Add(what)) Print(what); };
-        EngineHost.Build(gameLoader ? (Action)Scenes.Loader002 : Scenes.Loader001);
+        EngineHost.Build(gameLoader ? (Action)Scenes.GameLoader : Scenes.Loader);
         ShowScreen();
     }
 

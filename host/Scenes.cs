@@ -6,7 +6,7 @@ using UnityEngine;
 public static class Scenes
 {
     /// <summary>The first part's loader: the logo flashing on a UI image, with the electricity sound.</summary>
-    public static void Loader001()
+    public static void Loader()
     {
         GameObject go = new GameObject("AppLoader");
         UnityEngine.UI.Image image = new GameObject("LoadingTexture").AddComponent<UnityEngine.UI.Image>();
@@ -18,7 +18,7 @@ public static class Scenes
     }
 
     /// <summary>The game's loader: the loading picture as a GUITexture laid out for 320x480.</summary>
-    public static void Loader002()
+    public static void GameLoader()
     {
         GameObject go = new GameObject("AppLoader");
         GameObject picture = new GameObject("LoadingTexture");
