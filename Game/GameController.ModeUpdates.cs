@@ -1,7 +1,6 @@
 #pragma warning disable 108
 #pragma warning disable 114
 
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
@@ -405,7 +404,7 @@ using System.Collections;
             // whole inches, then dividing by 12 and rounding gives whole feet. For example, 10
             // metres is 393.7, which rounds to 394 inches, and 394 / 12 = 32.83 rounds to 33.
             TotalHeight = Mathf.Round(Mathf.Round(MainCameraScript.totalPlayerHeight * 39.37f) / 12);
-            GuiHeightText.text = RuntimeServices.op_Addition(Language.Get("HEIGHT:"), TotalHeight.ToString());
+            GuiHeightText.text = Language.Get("HEIGHT:") + TotalHeight.ToString();
             // A height message fires only once the height passes NextHeight and no saves flash or
             // other message is showing. It is skipped, not queued, so a threshold crossed during a
             // flash is picked up on a later call while the height is still above NextHeight.
@@ -540,14 +539,14 @@ using System.Collections;
             // Uses the same metres-to-feet conversion as updateHeight, and builds the same message
             // sequence from fixed English text with NextHeight in place of TotalHeight.
             TotalHeight = Mathf.Round(Mathf.Round(MainCameraScript.totalPlayerHeight * 39.37f) / 12);
-            GuiHeightText.text = RuntimeServices.op_Addition(Language.Get("HEIGHT:"), TotalHeight.ToString());
+            GuiHeightText.text = Language.Get("HEIGHT:") + TotalHeight.ToString();
             if((TotalHeight > NextHeight) && (FlashingSave == false) && (FlashingMessage == false))
             {
                 if(cowMessagesCtr == -1)
                 {
                     // NextHeight is the threshold just passed, not the current height, so the
                     // figure shown is a multiple of the step plus its starting value.
-                    message1 = RuntimeServices.op_Addition(RuntimeServices.op_Addition("You just passed ", NextHeight), " feet!");
+                    message1 = "You just passed " + NextHeight + " feet!";
                     message2 = string.Empty; //Message 2 is how it starts
                 }
                 else
@@ -556,7 +555,7 @@ using System.Collections;
                     {
                         case 0:
                         {
-                            message1 = RuntimeServices.op_Addition(RuntimeServices.op_Addition("You just passed ", NextHeight), " feet.");
+                            message1 = "You just passed " + NextHeight + " feet.";
                             message2 = "Please dont fall!";
                             break;
                         }
@@ -574,7 +573,7 @@ using System.Collections;
                         }
                         case 3:
                         {
-                            message1 = RuntimeServices.op_Addition(RuntimeServices.op_Addition("You just passed ", NextHeight), " feet.");
+                            message1 = "You just passed " + NextHeight + " feet.";
                             message2 = "I think I need an air sick bag.";
                             break;
                         }
@@ -604,7 +603,7 @@ using System.Collections;
                         }
                         case 8:
                         {
-                            message1 = RuntimeServices.op_Addition(NextHeight, " feet and climbing Captain.");
+                            message1 = NextHeight + " feet and climbing Captain.";
                             message2 = string.Empty;
                             break;
                         }
@@ -622,7 +621,7 @@ using System.Collections;
                         }
                         case 11:
                         {
-                            message1 = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Was that ", NextHeight), " feet we just passed?");
+                            message1 = "Was that " + NextHeight + " feet we just passed?";
                             message2 = "My hooves are shaking!";
                             break;
                         }
@@ -674,9 +673,9 @@ using System.Collections;
         {
             TotalSaves += no;
             addScore(score);
-            GuiSavesText1.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Language.Get("SAVES:"), " "), TotalSaves.ToString());
-            GuiSavesText2.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Language.Get("SAVES:"), " "), TotalSaves.ToString());
-            GuiSavesText3.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Language.Get("SAVES:"), " "), TotalSaves.ToString());
+            GuiSavesText1.text = Language.Get("SAVES:") + " " + TotalSaves.ToString();
+            GuiSavesText2.text = Language.Get("SAVES:") + " " + TotalSaves.ToString();
+            GuiSavesText3.text = Language.Get("SAVES:") + " " + TotalSaves.ToString();
             if((FlashingSave == false) && (FlashingMessage == false))
             {
                 StartCoroutine(updateSavesFlash());
@@ -886,25 +885,25 @@ using System.Collections;
                     // in the same column up to 99.
                     if(tempNo == 1) 
                     {
-                        tempCnt = RuntimeServices.op_Addition(tempCnt, ". ");
+                        tempCnt += ". ";
                     }
                     if(tempNo > 1) 
                     {
-                        tempCnt = RuntimeServices.op_Addition(tempCnt, ".");
+                        tempCnt += ".";
                     }
-                    recString1 = RuntimeServices.op_Addition(RuntimeServices.op_Addition(recString1, tempCnt), tempAry[i]);
-                    recString1 = RuntimeServices.op_Addition(recString1, "\r\n\r\n");
+                    recString1 = recString1 + tempCnt + tempAry[i];
+                    recString1 += "\r\n\r\n";
                     if(noOfFields > 1) 
                     {
                         i++;
-                        recString2 = RuntimeServices.op_Addition(recString2, tempAry[i]);
-                        recString2 = RuntimeServices.op_Addition(recString2, "\r\n\r\n");
+                        recString2 += tempAry[i];
+                        recString2 += "\r\n\r\n";
                     }
                     if(noOfFields > 2) 
                     {
                         i++;
-                        recString3 = RuntimeServices.op_Addition(recString3, tempAry[i]);
-                        recString3 = RuntimeServices.op_Addition(recString3, "\r\n\r\n");
+                        recString3 += tempAry[i];
+                        recString3 += "\r\n\r\n";
                     }
                     noOfRecords++;
                 }

@@ -252,11 +252,11 @@ public partial class GameController : MonoBehaviour
         if (!(calibratingPlayer))
         {
             GuiSavesText1.enabled = true;
-            GuiSavesText1.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Language.Get("SAVES:"), " 0");
+            GuiSavesText1.text = Language.Get("SAVES:") + " 0";
             GuiScoreText.enabled = true;
-            GuiScoreText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Language.Get("SCORE:"), " 0");
+            GuiScoreText.text = Language.Get("SCORE:") + " 0";
             GuiHeightText.enabled = true;
-            GuiHeightText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Language.Get("HEIGHT:"), " 0");
+            GuiHeightText.text = Language.Get("HEIGHT:") + " 0";
             GameStartedTime = Time.realtimeSinceStartup;
         }
         spawnPlayer();

@@ -1,5 +1,5 @@
 // Runtime stand-in (not the real Boo runtime, which no registry serves): the generator base classes
-// that the converted coroutines derive from, and string '+' as Boo compiles it.
+// that the converted coroutines derive from.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -39,14 +39,5 @@ namespace Boo.Lang
             _current = default(T);
             return true;
         }
-    }
-}
-
-namespace Boo.Lang.Runtime
-{
-    public static class RuntimeServices
-    {
-        /// <summary>Boo's '+' on two values: here always text joined to text.</summary>
-        public static string op_Addition(object lhs, object rhs) { return System.Convert.ToString(lhs) + System.Convert.ToString(rhs); }
     }
 }
