@@ -12,7 +12,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
 		// The layout is space-separated cells, six per row, and each cell is
 		// "CODE;v1;v2;v3;v4;v5". A level with 12 cells gives totalRows 2.
 		myTempArray2 = levelScript.Split(new char[] { ' ' });
-		totalRows = UnityScript.Lang.Extensions.get_length(myTempArray2) / 6;
+		totalRows = myTempArray2.Length / 6;
 		myTempSub = 0;
 		initializeArray(myTempArray);
 		// Rows are read from the last one in the text up to the first, so the bottom row of the

@@ -8,7 +8,7 @@ public partial class GameController : UnityEngine.MonoBehaviour
         float i = default(float);
         // DisplayedObjectsArray holds pairs: the even slot is the object type and the odd slot is
         // the index into that type's script array. The length is cached in a field, not a local.
-        arrayLen = UnityScript.Lang.Extensions.get_length(DisplayedObjectsArray);
+        arrayLen = DisplayedObjectsArray.Length;
         // Steps by 2 so i always lands on a type slot and i + 1 on its matching index slot. An odd
         // length would make the last i + 1 read run past the end.
         for (i = 0; i < arrayLen; i += 2)

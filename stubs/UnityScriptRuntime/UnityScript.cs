@@ -1,5 +1,5 @@
-// Runtime stand-in (not the real UnityScript runtime, which no registry serves): the dynamic Array,
-// the parse built-ins and the length extension that the converted scripts call.
+// Runtime stand-in (not the real UnityScript runtime, which no registry serves): the dynamic Array
+// and the parse built-ins that the converted scripts call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -60,10 +60,5 @@ namespace UnityScript.Lang
             int n;
             return int.TryParse(s.Substring(0, end), NumberStyles.Integer, CultureInfo.InvariantCulture, out n) ? n : 0;
         }
-    }
-
-    public static class Extensions
-    {
-        public static int get_length(System.Array a) { return a.Length; }
     }
 }
