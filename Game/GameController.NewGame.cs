@@ -121,7 +121,6 @@ public partial class GameController : MonoBehaviour
         TotalRowsRemoved = 0;
         LastRowUsedForGroup = 0;
         HoldCurRow = 0;
-        float ScenestartX = ThePlayer.position.x;
         MainCameraScript.resetCamera();
         CurRowPos = RowStep;
         ObjectArrayCtr = 0;
@@ -720,7 +719,6 @@ public partial class GameController : MonoBehaviour
                 TopHeight = ThePlayer.position.y;
             }
             noOfTouches = Input.touchCount;
-            Vector3 fireFrom;
             if (noOfTouches > 0)
             {
                 for (touchCtr = 0; touchCtr < noOfTouches; touchCtr++)
@@ -738,7 +736,6 @@ public partial class GameController : MonoBehaviour
                             // moved onto the player's plane.
                             moveTo = ray.GetPoint(Mathf.Abs(MainCameraTransform.position.z));
                             moveTo.z = ThePlayer.position.z;
-                            fireFrom = moveTo;
                             fireShot(moveTo);
                             LastShotFireTime = Time.realtimeSinceStartup;
                         }

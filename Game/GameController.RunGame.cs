@@ -45,7 +45,6 @@ public partial class GameController : MonoBehaviour
 		LastRowUsedForGroup = 0;
 		HoldCurRow = 0;
 		// The player's current x is read before the camera and objects are reset.
-		float playerStartingXPos = ThePlayer.position.x;
 		MainCameraScript.resetCamera ();
 		CurRowPos = RowStep;
 		ObjectArrayCtr = 0;
